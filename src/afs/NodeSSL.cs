@@ -1,0 +1,186 @@
+namespace afs
+{
+	using System.Runtime.InteropServices;
+	using System.Runtime.ExceptionServices;
+	using cclib.CustomCode;
+	using cclib;
+
+	/// <summary>
+	/// Settings node for the SSL certificates page. It holds no editable settings, so save, reset
+	/// and compare have nothing to do.
+	/// </summary>
+	internal class NodeSSL : NodeAFS
+	{
+		private PageSSLCertificates mPageSSL;
+
+		public NodeSSL(FormAFS form)
+			: base(form, "ssl", "settings_ssl_selected", "settings_ssl_none", "settings_ssl_hover")
+		{
+			this.mPageSSL = new PageSSLCertificates(form, this);
+			
+			// If adding the page fails, the finally block disposes the base object and the
+			// exception continues. This stops a half-built node from keeping its resources.
+			bool success = false;
+			
+			try
+			{
+				this.xAddPageAndTranslate(this.mPageSSL);
+				// Reset is switched off because this node has no settings to restore.
+				this.xSetResetAllowed(false);
+				success = true;
+			}
+			finally
+			{
+				if (!success)
+				{
+					base.Dispose(true);
+				}
+			}
+		}
+
+		private void ReleaseResources()
+		{
+		}
+		
+		public override void HandleSAFResult(SAFClientMainGUI.SAFACTION action, [MarshalAs(UnmanagedType.U1)] bool success)
+		{
+			// Failed results are ignored, and the page keeps whatever it last showed.
+			if (success)
+			{
+				switch (action)
+				{
+					case SAFClientMainGUI.SAFACTION.LIBRARY_HELLO:
+						this.UpdateSettingsToPages();
+						break;
+					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETGETHOSTCONFIG:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETLISTHOSTS:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETLISTRUNNINGHOSTS:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETLISTSCHEDULES:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETLISTSCHEDULEDEVENTS:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETADDHOST:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETUPDATEHOST:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETENABLEHOST:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETDISABLEHOST:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETADDSCHEDULEDTASK:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETADDSCHEDULEDSTOP:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETADDSCHEDULEDSTART:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETREMOVESCHEDULE:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETREMOVESCHEDULEDTASK:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETREMOVESCHEDULEDTASKS:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETUPDATESCHEDULEDSTOP:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETUPDATESCHEDULEDSTART:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_SAFSERVERLIST:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_SAFSERVERADD:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_SAFSERVERUPDATE:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_SAFSERVERREMOVE:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_SSLLOADCONTEXT:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_SSLUNLOADCONTEXT:
+						break;
+					// After a partner certificate is added, updated or removed, the list is
+					// fetched again. The page is redrawn only when that fetch reports
+					// SSLLISTCERTS, so it never shows a list from before the change.
+					case SAFClientMainGUI.SAFACTION.LIBRARY_SSLADDPARTNERCERT:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_SSLUPDATEPARTNERCERT:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_SSLREMOVEPARTNERCERT:
+						this.mSAFSettings.RetrieveSSLCerts();
+						break;
+					// This is the only action that redraws the certificate page; every SSL change
+					// reaches the page through this path.
+					case SAFClientMainGUI.SAFACTION.LIBRARY_SSLLISTCERTS:
+						this.mPageSSL.ShowSSLCert();
+						break;
+					case SAFClientMainGUI.SAFACTION.LIBRARY_STSGETSERVICESTATUS:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_STSGETSTATUSSUMMARY:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_STSGETDETAILEDSTATUS:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_STSGETSERVICECONFIG:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_STSUPDATESERVICECONFIG:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_STSGETSTATUSDETAIL:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_STSGETHISTORY:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_STSGETLIMITEDPARTNERCAPACITY:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_MONSETMONITORINGTIMEOUT:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_MONGETMONITORINGSTATUS:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_MONGETSESSIONLIVE:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_MONGETSESSIONHISTORY:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_MONSTOPTRANSFERS:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_MONSTOPTRANSFERSALL:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_MONDISCONNECTUSERS:
+					case SAFClientMainGUI.SAFACTION.LIBRARY_MONDISCONNECTUSERSALL:
+						break;
+					default:
+						break;
+				}
+			}
+		}
+		
+		[return: MarshalAs(UnmanagedType.U1)]
+		public override bool xIsSettingsSame()
+		{
+			return true;
+		}
+		
+		[return: MarshalAs(UnmanagedType.U1)]
+		public override bool xIsDisabledByCurrentSettings()
+		{
+			return false;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public override bool xIsDisabledByLicense()
+		{
+			return false;
+		}
+		
+		/// <summary>
+		/// Each time the node is selected, the certificates are fetched again, so the page reflects
+		/// changes made elsewhere since it was last shown.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public override bool xHandleSelected()
+		{
+			this.mSAFSettings.RetrieveSSLCerts();
+			
+			return true;
+		}
+
+		public override void xHandleTimer(uint id)
+		{
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public override bool xSaveSettings()
+		{
+			return true;
+		}
+
+		public override void xResetSettings()
+		{
+		}
+
+		public override void xRestoreOriginalSettings()
+		{
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			// ReleaseResources does nothing here, but the finally block makes sure the base class
+			// is still disposed if it ever throws.
+			if (disposing)
+			{
+				try
+				{
+					ReleaseResources();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+
+	}
+}
