@@ -1,17 +1,148 @@
+using System;
+using System.Windows.Forms;
+using Microsoft.Win32;
 using cclib;
 
 namespace afs
 {
 	/// <summary>
-	/// The main window of the admin client.
+	/// The main window of the admin client. It holds the one SAF client that every page uses,
+	/// connects when it opens (to the configured host, or to this machine) and disconnects when
+	/// it closes; each reply goes to every node, and the status line shows the connection and
+	/// any failure.
 	/// </summary>
 	public class FormAFS : GUIForm
 	{
+		private const uint cMsgSAFResult = 0x8001;
+		private const string cRegistryKey = @"Software\AFSAdmin";
+
+		private readonly SAFClientMainGUI mSAF = new SAFClientMainGUI();
+
 		public FormAFS()
 		{
 			Name = "FormAFS";
 			Text = "afsadmin";
+			var server = new ToolStripMenuItem("server");
+			server.DropDownItems.Add(xMenuItem("connectlocal", () => xConnect(mSAF.ConnectLocal())));
+			server.DropDownItems.Add(xMenuItem("connectremote", () => xConnect(mSAF.ConnectRemote())));
+			server.DropDownItems.Add(xMenuItem("disconnect", () => mSAF.Disconnect()));
+			server.DropDownItems.Add(new ToolStripSeparator());
+			server.DropDownItems.Add(xMenuItem("activate", () => mSAF.Activate()));
+			server.DropDownItems.Add(xMenuItem("deactivate", () => mSAF.Deactivate()));
+			server.DropDownItems.Add(xMenuItem("reactivate", () => mSAF.Reactivate()));
+			server.DropDownItems.Add(xMenuItem("terminate", () => mSAF.Terminate()));
+			server.DropDownItems.Add(new ToolStripSeparator());
+			server.DropDownItems.Add(xMenuItem("verifyupdate", () => mSAF.VerifyUpdateAvailable()));
+			server.DropDownItems.Add(xMenuItem("downloadupdate", xDownloadUpdate));
+			mMenu.Items.Add(server);
 			SetStatusText(TranslateLiteral("notconnected"));
+		}
+
+		public SAFClientMainGUI GetSAFSettings() { return mSAF; }
+		public SAFClientMainGUI GetSAFStatus() { return mSAF; }
+		public SAFClientMainGUI GetSAFActivity() { return mSAF; }
+		public SAFClientMainGUI GetSAFSessions() { return mSAF; }
+		public SAFClientMainGUI GetSAFLogs() { return mSAF; }
+
+		/// <summary>The auto-load-tray-icon flag, kept in the current user's registry.</summary>
+		public bool GetAutoLoadTrayIcon()
+		{
+			using (RegistryKey key = Registry.CurrentUser.OpenSubKey(cRegistryKey))
+				return key?.GetValue("AutoLoadTrayIcon") is int value && value != 0;
+		}
+
+		public void SetAutoLoadTrayIcon(bool autoLoad)
+		{
+			using (RegistryKey key = Registry.CurrentUser.CreateSubKey(cRegistryKey))
+				key.SetValue("AutoLoadTrayIcon", autoLoad ? 1 : 0, RegistryValueKind.DWord);
+		}
+
+		public override bool xIsReadOnly()
+		{
+			return !mSAF.IsConnected();
+		}
+
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			mSAF.SetHookModeOn(new HWND__(this, xHandleMessage), cMsgSAFResult);
+			StartTimers();
+			xConnect(mSAF.GetIniter().Host.Length > 0 ? mSAF.ConnectRemote() : mSAF.ConnectLocal());
+		}
+
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			if (mSAF.IsConnected())
+				mSAF.Disconnect();
+			mSAF.SetHookModeOff();
+			base.OnFormClosed(e);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			base.Dispose(disposing);
+			if (disposing)
+				mSAF.Dispose();
+		}
+
+		private ToolStripMenuItem xMenuItem(string key, Action action)
+		{
+			return new ToolStripMenuItem(key, null, (s, e) => action());
+		}
+
+		private void xConnect(bool sent)
+		{
+			if (!sent)
+			{
+				SAFMainAppClientIniter initer = mSAF.GetIniter();
+				string host = initer.Host.Length > 0 ? initer.Host : "127.0.0.1";
+				SetStatusText(TranslateLiteral("connectfailed") + " " + host + ":" + initer.Port);
+			}
+		}
+
+		private void xDownloadUpdate()
+		{
+			using (var dialog = new SaveFileDialog())
+				if (dialog.ShowDialog(this) == DialogResult.OK)
+					mSAF.DownloadUpdateAndDisconnect(new FilePath(dialog.FileName));
+		}
+
+		/// <summary>Takes the replies that have arrived, on the window's thread.</summary>
+		private void xHandleMessage(uint msg)
+		{
+			while (mSAF.TakeResult(out SAFClientMainGUI.SAFACTION action, out bool success, out string error))
+				xHandleResult(action, success, error);
+		}
+
+		private unsafe void xHandleResult(SAFClientMainGUI.SAFACTION action, bool success, string error)
+		{
+			bool connect = action == SAFClientMainGUI.SAFACTION.CONNECTLOCAL || action == SAFClientMainGUI.SAFACTION.CONNECTREMOTE;
+			if (connect && success)
+			{
+				SAFMainAppClientIniter initer = mSAF.GetIniter();
+				string host = action == SAFClientMainGUI.SAFACTION.CONNECTREMOTE ? initer.Host : "127.0.0.1";
+				SetStatusText(TranslateLiteral("connectedto") + " " + host + ":" + initer.Port);
+			}
+			else if (action == SAFClientMainGUI.SAFACTION.DISCONNECT && success)
+				SetStatusText(TranslateLiteral("notconnected"));
+			else if (!success)
+				SetStatusText(TranslateLiteral(mSAF.sGetActionString(&action)) + ": " + error);
+
+			foreach (GUIZone zone in Zones)
+				foreach (GUINode node in zone.Nodes)
+					((NodeAFS)node).HandleSAFResult(action, success);
+			xResultArrived();
+
+			if (connect || action == SAFClientMainGUI.SAFACTION.DISCONNECT)
+			{
+				xRefreshDisablations();
+				if (connect && success)
+				{
+					mSAF.RetrieveLicenseStatus();
+					if (SelectedNode != null && SelectedNode.xHandleSelected())
+						SelectedNode.UpdateSettingsToPages();
+				}
+			}
 		}
 	}
 }

@@ -9,6 +9,17 @@ namespace afs
 	/// </summary>
 	public abstract class NodeAFS : GUINode 
 	{
+		protected FormAFS mForm;
+
+		protected SAFClientMainGUI mSAFSettings;
+
+		protected NodeAFS(FormAFS form, string name, string imgSelected, string imgNone, string imgHover)
+			: base(form, name, imgSelected, imgNone, imgHover)
+		{
+			mForm = form;
+			mSAFSettings = form.GetSAFSettings();
+		}
+
         // make sure all objects the Node has references to are deleted here!
         // if you create a GUIObject, make sure you append a destroy here!
         protected override void Dispose(bool disposing)

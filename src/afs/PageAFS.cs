@@ -7,6 +7,14 @@ namespace afs
 {
 	public abstract partial class PageAFS : GUIPage
 	{
+		protected FormAFS mForm;
+		protected NodeAFS mNode;
+		protected SAFClientMainGUI mSAFSettings;
+		protected SAFClientMainGUI mSAFStatus;
+		protected SAFClientMainGUI mSAFActivity;
+		protected SAFClientMainGUI mSAFSessions;
+		protected SAFClientMainGUI mSAFLogs;
+
 		/// <summary>
 		/// Each page caches the form's settings, status, activity, sessions and logs objects once
 		/// here.

@@ -131,67 +131,67 @@ namespace afs
             }
         }
 
-        private unsafe SAFServices* mStatus;
+        private unsafe SAFServices mStatus;
 
-        private unsafe NetServiceLiveStatus* mLiveSessions;
+        private unsafe NetServiceLiveStatus mLiveSessions;
 
-        private unsafe DataLogQuery* mMonDataQuery;
+        private unsafe DataLogQuery mMonDataQuery;
 
-        private unsafe DataLogResults* mMonDataResults;
+        private unsafe DataLogResults mMonDataResults;
 
-        private unsafe EventLogQuery* mMonLogsQuery;
+        private unsafe EventLogQuery mMonLogsQuery;
 
-        private unsafe EventLogResults* mMonLogsResults;
+        private unsafe EventLogResults mMonLogsResults;
 
-        private unsafe AdminSettings* mAdminSettings;
+        private unsafe AdminSettings mAdminSettings;
 
-        private unsafe AdminSettings* mAdminSettingsOriginal;
+        private unsafe AdminSettings mAdminSettingsOriginal;
 
-        private unsafe GeneralSettings* mGeneralSettings;
+        private unsafe GeneralSettings mGeneralSettings;
 
-        private unsafe GeneralSettings* mGeneralSettingsOriginal;
+        private unsafe GeneralSettings mGeneralSettingsOriginal;
 
-        private unsafe WASettings* mWASettings;
+        private unsafe WASettings mWASettings;
 
-        private unsafe WASettings* mWASettingsOriginal;
+        private unsafe WASettings mWASettingsOriginal;
 
-        private unsafe FTPMessages* mMessages;
+        private unsafe FTPMessages mMessages;
 
-        private unsafe FTPMessages* mMessagesOriginal;
+        private unsafe FTPMessages mMessagesOriginal;
 
-        private unsafe FTPMessages* mMessagesDefault;
+        private unsafe FTPMessages mMessagesDefault;
 
-        private unsafe SAFSSLCertList* mSSLCerts;
+        private unsafe SAFSSLCertList mSSLCerts;
 
-        private unsafe FileTransferable* mSSLCert;
+        private unsafe FileTransferable mSSLCert;
 
-        private unsafe NetSSLCertCreate* mSSLCertCreate;
+        private unsafe NetSSLCertCreate mSSLCertCreate;
 
-        private unsafe SAFSSLCertImport* mSSLCertImport;
+        private unsafe SAFSSLCertImport mSSLCertImport;
 
-        private unsafe SAFLicenseStatus* mLicenseStatus;
+        private unsafe SAFLicenseStatus mLicenseStatus;
 
-        private unsafe SAFLicenseKeys* mLicenseKeys;
+        private unsafe SAFLicenseKeys mLicenseKeys;
 
-        private unsafe SAFDirView* mDirView;
+        private unsafe SAFDirView mDirView;
 
-        private unsafe SAFAccountPage* mUsers;
+        private unsafe SAFAccountPage mUsers;
 
-        private unsafe SAFAccountPage* mGroups;
+        private unsafe SAFAccountPage mGroups;
 
-        private unsafe SAFAccountPage* mGroupsAll;
+        private unsafe SAFAccountPage mGroupsAll;
 
-        private unsafe AccountDetail* mUser;
+        private unsafe AccountDetail mUser;
 
-        private unsafe AccountDetail* mUserOriginal;
+        private unsafe AccountDetail mUserOriginal;
 
-        private unsafe AccountDetail* mGroup;
+        private unsafe AccountDetail mGroup;
 
-        private unsafe AccountDetail* mGroupOriginal;
+        private unsafe AccountDetail mGroupOriginal;
 
-        private unsafe SAFMainAppClientIniter* mSAFIniter;
+        private unsafe SAFMainAppClientIniter mSAFIniter;
 
-        private unsafe AFSMainAppClient* mNet;
+        private unsafe AFSMainAppClient mNet;
 
         private bool mConnected;
 
@@ -201,13 +201,13 @@ namespace afs
 
         private uint mPage;
 
-        private unsafe String* mName;
+        private unsafe String mName;
 
-        private unsafe EventLogSessionID* mSessionID;
+        private unsafe EventLogSessionID mSessionID;
 
         private List<SAFClientMainGUI.REQUEST> mRequests;
 
-        public unsafe void SetHookModeOn(HWND__* hWnd, uint msg)
+        public unsafe void SetHookModeOn(HWND__ hWnd, uint msg)
         {
             Module1.exl(this.mNet, hWnd, msg);
         }
@@ -217,122 +217,122 @@ namespace afs
             Module1.exk(this.mNet);
         }
 
-        public unsafe AFSMainAppClient* GetSAF()
+        public unsafe AFSMainAppClient GetSAF()
         {
             return this.mNet;
         }
 
-        public unsafe SAFServices* GetStatus()
+        public unsafe SAFServices GetStatus()
         {
             return this.mStatus;
         }
 
-        public unsafe NetServiceLiveStatus* GetLiveSessions()
+        public unsafe NetServiceLiveStatus GetLiveSessions()
         {
             return this.mLiveSessions;
         }
 
-        public unsafe DataLogQuery* GetMonDataQuery()
+        public unsafe DataLogQuery GetMonDataQuery()
         {
             return this.mMonDataQuery;
         }
 
-        public unsafe DataLogResults* GetMonDataResults()
+        public unsafe DataLogResults GetMonDataResults()
         {
             return this.mMonDataResults;
         }
 
-        public unsafe EventLogQuery* GetMonLogsQuery()
+        public unsafe EventLogQuery GetMonLogsQuery()
         {
             return this.mMonLogsQuery;
         }
 
-        public unsafe EventLogResults* GetMonLogsResults()
+        public unsafe EventLogResults GetMonLogsResults()
         {
             return this.mMonLogsResults;
         }
 
-        public unsafe AdminSettings* GetAdminSettings()
+        public unsafe AdminSettings GetAdminSettings()
         {
             return this.mAdminSettings;
         }
 
-        public unsafe GeneralSettings* GetGeneralSettings()
+        public unsafe GeneralSettings GetGeneralSettings()
         {
             return this.mGeneralSettings;
         }
 
-        public unsafe WASettings* GetWASettings()
+        public unsafe WASettings GetWASettings()
         {
             return this.mWASettings;
         }
 
-        public unsafe FTPMessages* GetMessages()
+        public unsafe FTPMessages GetMessages()
         {
             return this.mMessages;
         }
 
-        public unsafe FTPMessages* GetMessagesDefault()
+        public unsafe FTPMessages GetMessagesDefault()
         {
             return this.mMessagesDefault;
         }
 
-        public unsafe SAFSSLCertList* GetSSLCerts()
+        public unsafe SAFSSLCertList GetSSLCerts()
         {
             return this.mSSLCerts;
         }
 
-        public unsafe NetSSLCertCreate* GetSSLCertCreate()
+        public unsafe NetSSLCertCreate GetSSLCertCreate()
         {
             return this.mSSLCertCreate;
         }
 
-        public unsafe SAFSSLCertImport* GetSSLCertImport()
+        public unsafe SAFSSLCertImport GetSSLCertImport()
         {
             return this.mSSLCertImport;
         }
 
-        public unsafe FileTransferable* GetSSLCert()
+        public unsafe FileTransferable GetSSLCert()
         {
             return this.mSSLCert;
         }
 
-        public unsafe SAFLicenseStatus* GetLicenseStatus()
+        public unsafe SAFLicenseStatus GetLicenseStatus()
         {
             return this.mLicenseStatus;
         }
 
-        public unsafe SAFLicenseKeys* GetLicenseKeys()
+        public unsafe SAFLicenseKeys GetLicenseKeys()
         {
             return this.mLicenseKeys;
         }
 
-        public unsafe SAFDirView* GetDirView()
+        public unsafe SAFDirView GetDirView()
         {
             return this.mDirView;
         }
 
-        public unsafe SAFAccountPage* GetUsers()
+        public unsafe SAFAccountPage GetUsers()
         {
             return this.mUsers;
         }
 
-        public unsafe SAFAccountPage* GetGroups()
+        public unsafe SAFAccountPage GetGroups()
         {
             return this.mGroups;
         }
 
-        public unsafe SAFAccountPage* GetGroupsAll()
+        public unsafe SAFAccountPage GetGroupsAll()
         {
             return this.mGroupsAll;
         }
 
-        public unsafe AccountDetail* GetUser()
+        public unsafe AccountDetail GetUser()
         {
             return this.mUser;
         }
 
-        public unsafe AccountDetail* GetGroup()
+        public unsafe AccountDetail GetGroup()
         {
             return this.mGroup;
         }
@@ -359,7 +359,7 @@ namespace afs
 
         public unsafe void CancelAllRequests()
         {
-            Module1.exe((NetTCPSessionControllableSSL*)this.mNet);
+            Module1.exe((NetTCPSessionControllableSSL)this.mNet);
             this.mRequests.Clear();
         }
 
@@ -413,9 +413,9 @@ namespace afs
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        public unsafe bool DownloadUpdateAndDisconnect(FilePath* path)
+        public unsafe bool DownloadUpdateAndDisconnect(FilePath path)
         {
-            Module1.efw(this.mName, (String*)path);
+            Module1.efw(this.mName, (String)path);
             return this.xDoAction(SAFClientMainGUI.SAFACTION.DOWNLOADUPDATEANDDISCONNECT, new xActionFunction(this.xDownloadUpdateAndDisconnect));
         }
 
@@ -536,35 +536,35 @@ namespace afs
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        public unsafe bool RetrieveDirView(FilePath* dir)
+        public unsafe bool RetrieveDirView(FilePath dir)
         {
-            Module1.efw(this.mName, (String*)dir);
+            Module1.efw(this.mName, (String)dir);
             return this.xDoAction(SAFClientMainGUI.SAFACTION.RETRDIRVIEW, new xActionFunction(this.xRetrieveDirView));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        public unsafe bool RetrieveSSLCert(String* certName)
+        public unsafe bool RetrieveSSLCert(String certName)
         {
             Module1.efw(this.mName, certName);
             return this.xDoAction(SAFClientMainGUI.SAFACTION.RETRSSLCERT, new xActionFunction(this.xRetrieveSSLCert));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        public unsafe bool RetrieveUser(String* user)
+        public unsafe bool RetrieveUser(String user)
         {
             Module1.efw(this.mName, user);
             return this.xDoAction(SAFClientMainGUI.SAFACTION.RETRUSER, new xActionFunction(this.xRetrieveUser));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        public unsafe bool RetrieveGroup(String* group)
+        public unsafe bool RetrieveGroup(String group)
         {
             Module1.efw(this.mName, group);
             return this.xDoAction(SAFClientMainGUI.SAFACTION.RETRGROUP, new xActionFunction(this.xRetrieveGroup));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        public unsafe bool SessionsDisconnectUsers(EventLogSessionID* sessionID)
+        public unsafe bool SessionsDisconnectUsers(EventLogSessionID sessionID)
         {
             Module1.exd(this.mSessionID, sessionID);
             return this.xDoAction(SAFClientMainGUI.SAFACTION.SESSIONSDISCONNECTUSERS, new xActionFunction(this.xSessionsDisconnectUsers));
@@ -577,7 +577,7 @@ namespace afs
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        public unsafe bool SessionsStopTransfers(EventLogSessionID* sessionID)
+        public unsafe bool SessionsStopTransfers(EventLogSessionID sessionID)
         {
             Module1.exd(this.mSessionID, sessionID);
             return this.xDoAction(SAFClientMainGUI.SAFACTION.SESSIONSSTOPTRANSFERS, new xActionFunction(this.xSessionsStopTransfers));
@@ -657,21 +657,21 @@ namespace afs
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        public unsafe bool DeleteSSLCert(String* certName)
+        public unsafe bool DeleteSSLCert(String certName)
         {
             Module1.efw(this.mName, certName);
             return this.xDoAction(SAFClientMainGUI.SAFACTION.DELETESSLCERT, new xActionFunction(this.xDeleteSSLCert));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        public unsafe bool DeleteUser(String* user)
+        public unsafe bool DeleteUser(String user)
         {
             Module1.efw(this.mName, user);
             return this.xDoAction(SAFClientMainGUI.SAFACTION.DELETEUSER, new xActionFunction(this.xDeleteUser));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        public unsafe bool DeleteGroup(String* user)
+        public unsafe bool DeleteGroup(String user)
         {
             Module1.efw(this.mName, user);
             return this.xDoAction(SAFClientMainGUI.SAFACTION.DELETEGROUP, new xActionFunction(this.xDeleteGroup));

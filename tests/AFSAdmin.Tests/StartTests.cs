@@ -22,15 +22,16 @@ namespace AFSAdmin.Tests
 		[Fact]
 		public void MainWindowOpensTranslatedWithButtonsOffAndNotConnected()
 		{
+			StandIn.SetConfig("AdminPort", "1");
 			using (var form = new FormAFS())
 			{
+				Assert.Equal("Not connected", form.GetStatusText());
 				form.Show();
 				Application.DoEvents();
 				Assert.Equal("AFS Admin", form.Text);
 				var buttons = All<Button>(form).ToList();
 				foreach (string text in new[] { "&Save", "R&eset", "&Restore" })
 					Assert.False(buttons.Single(b => b.Text == text).Enabled);
-				Assert.Equal("Not connected", form.GetStatusText());
 			}
 		}
 

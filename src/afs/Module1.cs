@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
+using String = cclib.String;
+
+namespace afs
+{
+	/// <summary>
+	/// Accessors of the native data the pages and the SAF client reach.
+	/// </summary>
+	internal static class Module1
+	{
+		#region SAF client
+
+		/// <summary>Hooks the network client to a window: replies post it the message.</summary>
+		public static void exl(AFSMainAppClient net, HWND__ hWnd, uint msg) { net.SetHookModeOn(hWnd, msg); }
+
+		public static void exk(AFSMainAppClient net) { net.SetHookModeOff(); }
+
+		public static void exj(AdminSettings settings, AdminSettings original) { xCopy(settings, original); }
+
+		public static void exi(GeneralSettings settings, GeneralSettings original) { xCopy(settings, original); }
+
+		public static void exh(WASettings settings, WASettings original) { xCopy(settings, original); }
+
+		public static void exg(FTPMessages messages, FTPMessages original) { xCopy(messages, original); }
+
+		/// <summary>Drops the replies that have arrived and are not yet taken.</summary>
+		public static void exe(NetTCPSessionControllableSSL net) { net.CancelAllRequests(); }
+
+		public static void efw(String name, String value) { name.assign(value.ToString()); }
+
+		public static void exd(EventLogSessionID sessionID, EventLogSessionID value) { sessionID.id = value.id; }
+
+		public static void exc(SAFLicenseKeys keys, bool allowHardwareChange) { keys.allowHardwareChange = allowHardwareChange; }
+
+		#endregion
+
+		#region copy and compare
+
+		/// <summary>Copies every field of <paramref name="source"/> (a deep copy) into <paramref name="target"/>, an object of the same class.</summary>
+		public static void xCopy(object target, object source)
+		{
+			object copy = xClone(source);
+			for (Type type = target.GetType(); type != null && type != typeof(object); type = type.BaseType)
+				foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					field.SetValue(target, field.GetValue(copy));
+		}
+
+		/// <summary>Whether two objects hold the same values.</summary>
+		public static bool xIsSame(object a, object b)
+		{
+			byte[] x = xSerialize(a), y = xSerialize(b);
+			if (x.Length != y.Length)
+				return false;
+			for (int i = 0; i < x.Length; i++)
+				if (x[i] != y[i])
+					return false;
+			return true;
+		}
+
+		private static object xClone(object source)
+		{
+			using (var stream = new MemoryStream(xSerialize(source)))
+				return new BinaryFormatter().Deserialize(stream);
+		}
+
+		private static byte[] xSerialize(object value)
+		{
+			using (var stream = new MemoryStream())
+			{
+				new BinaryFormatter().Serialize(stream, value);
+				return stream.ToArray();
+			}
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,184 @@
+using System.IO;
+using System.Net.Sockets;
+using afs;
+using Xunit;
+using ACTION = afs.SAFClientMainGUI.SAFACTION;
+
+namespace AFSAdmin.Tests
+{
+	public class SAFClientTests
+	{
+		private static SAFClientMainGUI Connected(StandIn standIn)
+		{
+			var saf = new SAFClientMainGUI();
+			Assert.True(saf.ConnectLocal());
+			Assert.True(StandIn.Wait(saf, ACTION.CONNECTLOCAL).success);
+			return saf;
+		}
+
+		private static string FtpGreeting(int port)
+		{
+			using (var client = new TcpClient("127.0.0.1", port))
+				return new StreamReader(client.GetStream()).ReadLine();
+		}
+
+		[Fact]
+		public void ConnectsAndDisconnects()
+		{
+			using (var standIn = new StandIn())
+			using (SAFClientMainGUI saf = Connected(standIn))
+			{
+				Assert.True(saf.IsConnected());
+				Assert.True(saf.Disconnect());
+				Assert.True(StandIn.Wait(saf, ACTION.DISCONNECT).success);
+				Assert.False(saf.IsConnected());
+				Assert.False(saf.RetrieveStatus());
+			}
+		}
+
+		[Fact]
+		public void WrongAdminPasswordIsRefused()
+		{
+			using (var standIn = new StandIn("wrong"))
+			using (var saf = new SAFClientMainGUI())
+			{
+				Assert.True(saf.ConnectLocal());
+				(bool success, string error) = StandIn.Wait(saf, ACTION.CONNECTLOCAL);
+				Assert.False(success);
+				Assert.Contains("refused", error);
+				Assert.False(saf.IsConnected());
+			}
+		}
+
+		[Fact]
+		public void DeactivateActivateReactivateAndTerminate()
+		{
+			using (var standIn = new StandIn())
+			using (SAFClientMainGUI saf = Connected(standIn))
+			{
+				Assert.True(saf.RetrieveGeneralSettings());
+				Assert.True(StandIn.Wait(saf, ACTION.RETRGEN).success);
+				int port = int.Parse(saf.GetGeneralSettings().ports);
+				Assert.StartsWith("220", FtpGreeting(port));
+
+				saf.Deactivate();
+				Assert.True(StandIn.Wait(saf, ACTION.DEACTIVATE).success);
+				Assert.Throws<SocketException>(() => FtpGreeting(port));
+
+				saf.Activate();
+				Assert.True(StandIn.Wait(saf, ACTION.ACTIVATE).success);
+				Assert.StartsWith("220", FtpGreeting(port));
+
+				saf.Reactivate();
+				Assert.True(StandIn.Wait(saf, ACTION.RETRSTATUS).success);
+				Assert.True(StandIn.Wait(saf, ACTION.ACTIVATE).success);
+				Assert.True(saf.GetStatus().active);
+
+				saf.Terminate();
+				Assert.True(StandIn.Wait(saf, ACTION.TERMINATE).success);
+				Assert.True(StandIn.Wait(saf, ACTION.DISCONNECT).success);
+				Assert.False(saf.IsConnected());
+				Assert.True(standIn.Service.Terminated.WaitOne(5000));
+			}
+		}
+
+		[Fact]
+		public void NoUpdateIsAvailable()
+		{
+			using (var standIn = new StandIn())
+			using (SAFClientMainGUI saf = Connected(standIn))
+			{
+				saf.VerifyUpdateAvailable();
+				Assert.Equal((false, "No update is available."), StandIn.Wait(saf, ACTION.VERIFYUPDATEAVAILABLE));
+				saf.DownloadUpdateAndDisconnect(new FilePath(Path.GetTempFileName()));
+				Assert.Equal((false, "No update is available."), StandIn.Wait(saf, ACTION.DOWNLOADUPDATEANDDISCONNECT));
+			}
+		}
+
+		[Fact]
+		public void UpdateIsCommittedAndRetrievedBack()
+		{
+			using (var standIn = new StandIn())
+			using (SAFClientMainGUI saf = Connected(standIn))
+			{
+				saf.RetrieveAdminSettings();
+				Assert.True(StandIn.Wait(saf, ACTION.RETRADMIN).success);
+				saf.GetAdminSettings().settingsAutoReloadInterval = 77;
+				Assert.False(saf.IsSameAdminSettings());
+				saf.RestoreAdminSettings();
+				Assert.True(saf.IsSameAdminSettings());
+
+				saf.GetAdminSettings().settingsAutoReloadInterval = 77;
+				saf.UpdateAdminSettings();
+				Assert.True(StandIn.Wait(saf, ACTION.UPDATEADMIN).success);
+				Assert.True(StandIn.Wait(saf, ACTION.COMMITADMIN).success);
+				Assert.True(saf.IsSameAdminSettings());
+
+				using (SAFClientMainGUI other = Connected(standIn))
+				{
+					other.RetrieveAdminSettings();
+					Assert.True(StandIn.Wait(other, ACTION.RETRADMIN).success);
+					Assert.Equal(77u, other.GetAdminSettings().settingsAutoReloadInterval);
+				}
+			}
+		}
+
+		[Fact]
+		public void RefusedUpdateIsNotCommitted()
+		{
+			using (var standIn = new StandIn())
+			using (SAFClientMainGUI saf = Connected(standIn))
+			{
+				saf.RetrieveGeneralSettings();
+				StandIn.Wait(saf, ACTION.RETRGEN);
+				saf.GetGeneralSettings().ports = "not a port";
+				saf.UpdateGeneralSettings();
+				Assert.False(StandIn.Wait(saf, ACTION.UPDATEGEN).success);
+				saf.RetrieveGeneralSettings();
+				Assert.True(StandIn.Wait(saf, ACTION.RETRGEN).success);
+				Assert.NotEqual("not a port", saf.GetGeneralSettings().ports);
+			}
+		}
+
+		[Fact]
+		public void RepliesAreMatchedToTheirRequests()
+		{
+			using (var standIn = new StandIn())
+			using (SAFClientMainGUI saf = Connected(standIn))
+			{
+				saf.RetrieveWASettings();
+				saf.RetrieveMessages();
+				saf.RetrieveLicenseStatus();
+				Assert.True(StandIn.Wait(saf, ACTION.RETRWA).success);
+				Assert.True(StandIn.Wait(saf, ACTION.RETRMESSAGES).success);
+				Assert.True(StandIn.Wait(saf, ACTION.RETRLICENSESTATUS).success);
+				Assert.NotEmpty(saf.GetMessagesDefault().messages);
+				Assert.True(saf.GetLicenseStatus().trial);
+			}
+		}
+
+		[Fact]
+		public void CreatedAccountIsListedThenDeleted()
+		{
+			using (var standIn = new StandIn())
+			using (SAFClientMainGUI saf = Connected(standIn))
+			{
+				saf.ResetUser();
+				saf.GetUser().name = "anna";
+				saf.GetUser().password = "secret";
+				saf.CreateUser();
+				Assert.True(StandIn.Wait(saf, ACTION.CREATEUSER).success);
+				Assert.True(StandIn.Wait(saf, ACTION.COMMITUSER).success);
+				saf.RetrieveUsers(1);
+				StandIn.Wait(saf, ACTION.RETRUSERS);
+				Assert.Contains("anna", saf.GetUsers().names);
+
+				saf.DeleteUser(new cclib.String("anna"));
+				Assert.True(StandIn.Wait(saf, ACTION.DELETEUSER).success);
+				saf.RetrieveUsers(1);
+				StandIn.Wait(saf, ACTION.RETRUSERS);
+				Assert.DoesNotContain("anna", saf.GetUsers().names);
+			}
+		}
+	}
+}

@@ -1,0 +1,71 @@
+using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.Windows.Forms;
+using afs;
+using AFSServer;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace AFSAdmin.Tests
+{
+	/// <summary>The stand-in server on a free loopback port, with the client's config pointed at it.</summary>
+	public sealed class StandIn : IDisposable
+	{
+		public StandIn(string adminPassword = "admin")
+		{
+			Service = new AdminService(null);
+			Service.Start(0);
+			SetConfig("AdminHost", "");
+			SetConfig("AdminPort", Service.AdminPort.ToString());
+			SetConfig("AdminUser", "admin");
+			SetConfig("AdminPassword", adminPassword);
+		}
+
+		public AdminService Service { get; }
+
+		public static void SetConfig(string key, string value)
+		{
+			Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+			if (config.AppSettings.Settings[key] == null)
+				config.AppSettings.Settings.Add(key, value);
+			else
+				config.AppSettings.Settings[key].Value = value;
+			config.Save(ConfigurationSaveMode.Full);
+		}
+
+		/// <summary>Takes results until <paramref name="expected"/> arrives; its success and error text.</summary>
+		public static (bool success, string error) Wait(SAFClientMainGUI saf, SAFClientMainGUI.SAFACTION expected)
+		{
+			var watch = Stopwatch.StartNew();
+			while (watch.Elapsed < TimeSpan.FromSeconds(15))
+			{
+				while (saf.TakeResult(out SAFClientMainGUI.SAFACTION action, out bool success, out string error))
+					if (action == expected)
+						return (success, error);
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(10);
+			}
+			throw new TimeoutException("no result for " + expected);
+		}
+
+		/// <summary>Pumps the window's messages until <paramref name="done"/> holds.</summary>
+		public static void Until(Func<bool> done)
+		{
+			var watch = Stopwatch.StartNew();
+			while (!done())
+			{
+				if (watch.Elapsed > TimeSpan.FromSeconds(15))
+					throw new TimeoutException();
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(10);
+			}
+		}
+
+		public void Dispose()
+		{
+			Service.Stop();
+		}
+	}
+}
