@@ -38,6 +38,9 @@ namespace afs
 			SetStatusText(TranslateLiteral("notconnected"));
 		}
 
+		/// <summary>Raised for each result, after the nodes have had it.</summary>
+		public event Action<SAFClientMainGUI.SAFACTION, bool> SAFResult;
+
 		public SAFClientMainGUI GetSAFSettings() { return mSAF; }
 		public SAFClientMainGUI GetSAFStatus() { return mSAF; }
 		public SAFClientMainGUI GetSAFActivity() { return mSAF; }
@@ -131,6 +134,7 @@ namespace afs
 			foreach (GUIZone zone in Zones)
 				foreach (GUINode node in zone.Nodes)
 					((NodeAFS)node).HandleSAFResult(action, success);
+			SAFResult?.Invoke(action, success);
 			xResultArrived();
 
 			if (connect || action == SAFClientMainGUI.SAFACTION.DISCONNECT)

@@ -37,6 +37,22 @@ namespace afs
 
 		#endregion
 
+		#region the status zone: status, activity, sessions, logs
+
+		#endregion
+
+		#region settings: admin, FTP, web admin, IP control
+
+		#endregion
+
+		#region users and groups
+
+		#endregion
+
+		#region messages, SSL certificates, licence
+
+		#endregion
+
 		#region copy and compare
 
 		/// <summary>Copies every field of <paramref name="source"/> (a deep copy) into <paramref name="target"/>, an object of the same class.</summary>

@@ -16,5 +16,32 @@ namespace afs
 		public string ipAddressUpper = "";
 		public string host = "";
 		public string reverseHost = "";
+
+		/// <summary>A rule that fits every address.</summary>
+		public static NetIPControlEntry All(bool allow)
+		{
+			return new NetIPControlEntry { allow = allow, type = TYPE.RANGE, ipAddressLower = "0.0.0.0", ipAddressUpper = "255.255.255.255" };
+		}
+
+		public NetIPControlEntry Clone()
+		{
+			return (NetIPControlEntry)MemberwiseClone();
+		}
+
+		/// <summary>The rule as the IP pages list it, e.g. "allow 10.0.0.1-10.0.0.9".</summary>
+		public override string ToString()
+		{
+			string what;
+			switch (type)
+			{
+				case TYPE.SUBNETMASK: what = ipAddress + "/" + subnetMask; break;
+				case TYPE.RANGE: what = ipAddressLower + "-" + ipAddressUpper; break;
+				case TYPE.HOST: what = "host " + host; break;
+				case TYPE.REVERSEIP: what = "reverse " + reverseHost; break;
+				case TYPE.LOCALIP: what = "local"; break;
+				default: what = ipAddress; break;
+			}
+			return (allow ? "allow " : "deny ") + what;
+		}
 	}
 }

@@ -1,4 +1,4 @@
-namespace syrinex
+namespace afs
 {
     partial class FormIPControl
     {
@@ -474,5 +474,37 @@ namespace syrinex
             this.ResumeLayout(false);
 
         }
+
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelMain;
+        private System.Windows.Forms.GroupBox groupBoxAllowDeny;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelAllowDeny;
+        private System.Windows.Forms.RadioButton radioButtonDeny;
+        private System.Windows.Forms.RadioButton radioButtonAllow;
+        private System.Windows.Forms.GroupBox groupBoxIPControl;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelIPControl;
+        private System.Windows.Forms.RadioButton radioButtonIPAddress;
+        private System.Windows.Forms.Label labelIPAddress;
+        private System.Windows.Forms.RadioButton radioButtonLocalIP;
+        private System.Windows.Forms.Label labelReverseHost;
+        private System.Windows.Forms.RadioButton radioButtonReverseIP;
+        private System.Windows.Forms.Label labelHost;
+        private System.Windows.Forms.RadioButton radioButtonIPHost;
+        private System.Windows.Forms.Label labelIPAddressUpper;
+        private System.Windows.Forms.Label labelIPAddressLower;
+        private System.Windows.Forms.TextBox textBoxReverseHost;
+        private System.Windows.Forms.TextBox textBoxHost;
+        private System.Windows.Forms.TextBox textBoxIPAddressUpper;
+        private System.Windows.Forms.TextBox textBoxIPAddressLower;
+        private System.Windows.Forms.RadioButton radioButtonIPAddressRange;
+        private System.Windows.Forms.Label labelSubnetMask;
+        private System.Windows.Forms.RadioButton radioButtonIPAddressSubnetMask;
+        private System.Windows.Forms.Label labelSubnetMaskIPAddress;
+        private System.Windows.Forms.TextBox textBoxSubnetMask;
+        private System.Windows.Forms.TextBox textBoxIPAddress;
+        private System.Windows.Forms.TextBox textBoxSubnetMaskIPAddress;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelButtons;
+        private System.Windows.Forms.Button buttonOK;
+        private System.Windows.Forms.Button buttonCancel;
+        private System.Windows.Forms.Button buttonHelp;
     }
 }

@@ -3,20 +3,28 @@ using System.Windows.Forms;
 
 using cclib;
 
-namespace syrinex
+namespace afs
 {
     public partial class FormIPControl : GUIFormPopup
     {
+        private NetIPControlEntry mSettings = new NetIPControlEntry();
+
+        public FormIPControl(FormAFS form, NodeAFS node)
+            : base(form, node)
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Returns the form's own entry buffer, not a copy, so the caller sees whatever the form
         /// holds in it at the time of reading.
         /// </summary>
-        public unsafe NetIPControlEntry* GetEntry()
+        public unsafe NetIPControlEntry GetEntry()
         {
             return mSettings;
         }
 
-        public unsafe void SetEntry(NetIPControlEntry* entry)
+        public unsafe void SetEntry(NetIPControlEntry entry)
         {
             UIControlTraffic.NetIPControlEntryCopy(mSettings, entry);
 
@@ -95,6 +103,55 @@ namespace syrinex
         private void radioButtonLocalIP_CheckedChanged(object sender, EventArgs e)
         {
             CheckOrRadioItemChanged();
+        }
+
+        protected override void xUpdateSettingsToPage()
+        {
+            radioButtonAllow.Checked = mSettings.allow;
+            radioButtonDeny.Checked = !mSettings.allow;
+            radioButtonIPAddress.Checked = mSettings.type == NetIPControlEntry.TYPE.IPADDRESS;
+            radioButtonIPAddressSubnetMask.Checked = mSettings.type == NetIPControlEntry.TYPE.SUBNETMASK;
+            radioButtonIPAddressRange.Checked = mSettings.type == NetIPControlEntry.TYPE.RANGE;
+            radioButtonIPHost.Checked = mSettings.type == NetIPControlEntry.TYPE.HOST;
+            radioButtonReverseIP.Checked = mSettings.type == NetIPControlEntry.TYPE.REVERSEIP;
+            radioButtonLocalIP.Checked = mSettings.type == NetIPControlEntry.TYPE.LOCALIP;
+            textBoxIPAddress.Text = mSettings.type == NetIPControlEntry.TYPE.IPADDRESS ? mSettings.ipAddress : "";
+            textBoxSubnetMaskIPAddress.Text = mSettings.type == NetIPControlEntry.TYPE.SUBNETMASK ? mSettings.ipAddress : "";
+            textBoxSubnetMask.Text = mSettings.subnetMask;
+            textBoxIPAddressLower.Text = mSettings.ipAddressLower;
+            textBoxIPAddressUpper.Text = mSettings.ipAddressUpper;
+            textBoxHost.Text = mSettings.host;
+            textBoxReverseHost.Text = mSettings.reverseHost;
+        }
+
+        protected override void xRetrieveSettingsFromPage()
+        {
+            mSettings.allow = radioButtonAllow.Checked;
+            if (radioButtonIPAddressSubnetMask.Checked)
+                mSettings.type = NetIPControlEntry.TYPE.SUBNETMASK;
+            else if (radioButtonIPAddressRange.Checked)
+                mSettings.type = NetIPControlEntry.TYPE.RANGE;
+            else if (radioButtonIPHost.Checked)
+                mSettings.type = NetIPControlEntry.TYPE.HOST;
+            else if (radioButtonReverseIP.Checked)
+                mSettings.type = NetIPControlEntry.TYPE.REVERSEIP;
+            else if (radioButtonLocalIP.Checked)
+                mSettings.type = NetIPControlEntry.TYPE.LOCALIP;
+            else
+                mSettings.type = NetIPControlEntry.TYPE.IPADDRESS;
+            mSettings.ipAddress = mSettings.type == NetIPControlEntry.TYPE.SUBNETMASK ? textBoxSubnetMaskIPAddress.Text.Trim() : textBoxIPAddress.Text.Trim();
+            mSettings.subnetMask = textBoxSubnetMask.Text.Trim();
+            mSettings.ipAddressLower = textBoxIPAddressLower.Text.Trim();
+            mSettings.ipAddressUpper = textBoxIPAddressUpper.Text.Trim();
+            mSettings.host = textBoxHost.Text.Trim();
+            mSettings.reverseHost = textBoxReverseHost.Text.Trim();
+        }
+
+        private void buttonOK_Click(object sender, EventArgs e)
+        {
+            RetrieveSettingsFromPage();
+            DialogResult = DialogResult.OK;
+            Close();
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)

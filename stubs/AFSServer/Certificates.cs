@@ -13,7 +13,7 @@ namespace AFSServer
 	/// <summary>
 	/// The stand-in's SSL certificates (created with the machine's openssl, or imported from PEM
 	/// files), its licence (a licence server is not rebuilt: an unlicensed trial that refuses
-	/// every key) and the folder views of its own machine.
+	/// every key).
 	/// </summary>
 	public partial class AdminService
 	{
@@ -170,28 +170,6 @@ namespace AFSServer
 		{
 			xLog(LOG_APPLICATION, null, "updatelicensekeys", "licence key refused", "the licence server refused the key");
 			return Fail("The licence server refused the key.");
-		}
-
-		private static SAFDirView xDrives()
-		{
-			var view = new SAFDirView();
-			view.folders.AddRange(DriveInfo.GetDrives().Select(d => d.Name).Distinct().OrderBy(n => n));
-			return view;
-		}
-
-		private static Reply xDirView(string folder)
-		{
-			if (!Directory.Exists(folder ?? ""))
-				return Fail("There is no folder " + folder + ".");
-			var view = new SAFDirView { folder = folder };
-			try
-			{
-				view.folders.AddRange(Directory.GetDirectories(folder).Select(Path.GetFileName).OrderBy(n => n, StringComparer.OrdinalIgnoreCase));
-			}
-			catch (UnauthorizedAccessException)
-			{
-			}
-			return Ok(view);
 		}
 	}
 }

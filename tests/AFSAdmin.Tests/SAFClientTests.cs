@@ -56,9 +56,7 @@ namespace AFSAdmin.Tests
 			using (var standIn = new StandIn())
 			using (SAFClientMainGUI saf = Connected(standIn))
 			{
-				Assert.True(saf.RetrieveGeneralSettings());
-				Assert.True(StandIn.Wait(saf, ACTION.RETRGEN).success);
-				int port = int.Parse(saf.GetGeneralSettings().ports);
+				int port = standIn.FtpPort;
 				Assert.StartsWith("220", FtpGreeting(port));
 
 				saf.Deactivate();

@@ -1,6 +1,8 @@
 using System;
 using System.Configuration;
 using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using afs;
 using AFSServer;
@@ -13,6 +15,7 @@ namespace AFSAdmin.Tests
 	/// <summary>The stand-in server on a free loopback port, with the client's config pointed at it.</summary>
 	public sealed class StandIn : IDisposable
 	{
+		/// <summary>Starts the stand-in; its FTP listener is moved to a free port, FtpPort.</summary>
 		public StandIn(string adminPassword = "admin")
 		{
 			Service = new AdminService(null);
@@ -20,10 +23,35 @@ namespace AFSAdmin.Tests
 			SetConfig("AdminHost", "");
 			SetConfig("AdminPort", Service.AdminPort.ToString());
 			SetConfig("AdminUser", "admin");
+			SetConfig("AdminPassword", "admin");
+			using (var saf = new SAFClientMainGUI())
+			{
+				saf.ConnectLocal();
+				Wait(saf, SAFClientMainGUI.SAFACTION.CONNECTLOCAL);
+				saf.RetrieveGeneralSettings();
+				Wait(saf, SAFClientMainGUI.SAFACTION.RETRGEN);
+				FtpPort = FreePort();
+				saf.GetGeneralSettings().ports = FtpPort.ToString();
+				saf.UpdateGeneralSettings();
+				Wait(saf, SAFClientMainGUI.SAFACTION.COMMITGEN);
+				saf.Activate();
+				Wait(saf, SAFClientMainGUI.SAFACTION.ACTIVATE);
+			}
 			SetConfig("AdminPassword", adminPassword);
 		}
 
 		public AdminService Service { get; }
+
+		public int FtpPort { get; }
+
+		public static int FreePort()
+		{
+			var listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			return port;
+		}
 
 		public static void SetConfig(string key, string value)
 		{
