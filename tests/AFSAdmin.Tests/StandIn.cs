@@ -91,9 +91,60 @@ namespace AFSAdmin.Tests
 			}
 		}
 
+		/// <summary>
+		/// Runs <paramref name="act"/> on the next dialog of type T once it is shown (a modal
+		/// dialog blocks the test's thread, so the act runs from a timer of its message loop).
+		/// </summary>
+		public static void OnDialog<T>(Action<T> act) where T : Form
+		{
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form form in Application.OpenForms)
+					if (form is T dialog && dialog.Visible && dialog.Modal)
+					{
+						timer.Stop();
+						timer.Dispose();
+						dialog.BeginInvoke(act, dialog);
+						return;
+					}
+			};
+			timer.Start();
+		}
+
+		/// <summary>Clicks the button with this text on the next message box or dialog of type T.</summary>
+		public static void Click<T>(string text) where T : Form
+		{
+			OnDialog<T>(dialog => Click(dialog, text));
+		}
+
+		public static void Click(Control parent, string text)
+		{
+			foreach (Control control in parent.Controls)
+			{
+				if (control is Button button && button.Text.Replace("&", "") == text)
+				{
+					button.PerformClick();
+					return;
+				}
+				Click(control, text);
+			}
+		}
+
 		public void Dispose()
 		{
 			Service.Stop();
+		}
+	}
+
+	/// <summary>A zone of the nodes a test puts into the main window.</summary>
+	public class TestZone : cclib.GUIZone
+	{
+		public TestZone(FormAFS form, params cclib.GUINode[] nodes)
+			: base(form, "settings")
+		{
+			foreach (cclib.GUINode node in nodes)
+				AddNode(node);
 		}
 	}
 }
