@@ -163,9 +163,12 @@ namespace cclib
 				return;
 			mSelectedNode = node;
 			mSavePending = false;
-			TreeNode[] items = mNavigation.Nodes.Find(node.Name, true);
+			TreeNode[] items = Array.FindAll(mNavigation.Nodes.Find(node.Name, true), i => i.Tag == node);
 			if (items.Length > 0 && mNavigation.SelectedNode != items[0])
 				mNavigation.SelectedNode = items[0];
+			// Mono throws when the tab that holds the focus is removed: the navigation takes it first.
+			if (mTabs.ContainsFocus)
+				mNavigation.Focus();
 			mTabs.TabPages.Clear();
 			foreach (GUIPage page in node.Pages)
 				mTabs.TabPages.Add(mTabPages[page]);
