@@ -93,8 +93,8 @@ namespace AFSServer
 		{
 			mFtpListener?.Stop();
 			mFtpListener = null;
-			foreach (FtpSession session in mLive.Values)
-				session.client.Close();
+			foreach (FtpSession session in mLive.Values.ToList())
+				xEndSession(session);
 			xLog(LOG_APPLICATION, null, "deactivate", "FTP listener stopped", "");
 			return Ok();
 		}
@@ -182,10 +182,10 @@ namespace AFSServer
 		{
 			if (sessionID != null && !mLive.ContainsKey(sessionID))
 				return Fail("There is no live session " + sessionID + ".");
-			foreach (FtpSession session in mLive.Values.Where(s => sessionID == null || s.info.sessionID == sessionID))
+			foreach (FtpSession session in mLive.Values.Where(s => sessionID == null || s.info.sessionID == sessionID).ToList())
 			{
 				xLog(LOG_APPLICATION, session, "disconnectusers", "session disconnected by the admin", "");
-				session.client.Close();
+				xEndSession(session);
 			}
 			return Ok();
 		}
@@ -237,16 +237,21 @@ namespace AFSServer
 			}
 			finally
 			{
-				client.Close();
 				lock (mLock)
-				{
-					mLive.Remove(session.info.sessionID);
-					session.info.live = false;
-					session.info.endTime = DateTime.Now;
-					mHistory.Add(session.info);
-					xLog(LOG_FTP, session, "disconnect", "disconnected", "");
-				}
+					xEndSession(session);
 			}
+		}
+
+		/// <summary>Closes a session and moves it to the history, once.</summary>
+		private void xEndSession(FtpSession session)
+		{
+			session.client.Close();
+			if (!mLive.Remove(session.info.sessionID))
+				return;
+			session.info.live = false;
+			session.info.endTime = DateTime.Now;
+			mHistory.Add(session.info);
+			xLog(LOG_FTP, session, "disconnect", "disconnected", "");
 		}
 
 		/// <summary>Answers one FTP command; false when the session is to end.</summary>
