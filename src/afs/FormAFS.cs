@@ -35,6 +35,7 @@ namespace afs
 			server.DropDownItems.Add(xMenuItem("verifyupdate", () => mSAF.VerifyUpdateAvailable()));
 			server.DropDownItems.Add(xMenuItem("downloadupdate", xDownloadUpdate));
 			mMenu.Items.Add(server);
+			AddZone(new ZoneStatus(this));
 			SetStatusText(TranslateLiteral("notconnected"));
 		}
 

@@ -39,6 +39,38 @@ namespace afs
 
 		#region the status zone: status, activity, sessions, logs
 
+		/// <summary>The spans the time-span combos offer, in their order.</summary>
+		public enum TIMESPAN { LASTHOUR, TODAY, YESTERDAY, LAST7DAYS, LAST30DAYS }
+
+		private static readonly string[] cTimeSpanKeys = { "lasthour", "today", "yesterday", "last7days", "last30days" };
+
+		/// <summary>Whether the span reaches now.</summary>
+		public static bool eox(TIMESPAN span) { return span != TIMESPAN.YESTERDAY; }
+
+		/// <summary>Fills a time-span combo with the spans' texts and selects <paramref name="span"/>.</summary>
+		public static void xFillTimeSpans(System.Windows.Forms.ComboBox comboBox, cclib.GUIForm form, TIMESPAN span)
+		{
+			comboBox.Items.Clear();
+			foreach (string key in cTimeSpanKeys)
+				comboBox.Items.Add(form.TranslateLiteral(key));
+			comboBox.SelectedIndex = (int)span;
+		}
+
+		/// <summary>The start and end of the span, as of now.</summary>
+		public static void xGetTimeSpan(TIMESPAN span, out DateTime from, out DateTime to)
+		{
+			DateTime now = DateTime.Now;
+			to = span == TIMESPAN.YESTERDAY ? now.Date : now;
+			switch (span)
+			{
+				case TIMESPAN.LASTHOUR: from = now.AddHours(-1); break;
+				case TIMESPAN.YESTERDAY: from = now.Date.AddDays(-1); break;
+				case TIMESPAN.LAST7DAYS: from = now.AddDays(-7); break;
+				case TIMESPAN.LAST30DAYS: from = now.AddDays(-30); break;
+				default: from = now.Date; break;
+			}
+		}
+
 		#endregion
 
 		#region settings: admin, FTP, web admin, IP control

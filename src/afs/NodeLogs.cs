@@ -8,6 +8,8 @@ namespace afs
     /// </summary>
     public partial class NodeLogs : NodeAFS
     {
+        private PageLogs mPageLogs;
+
         #region constructor/destructor
 
         public NodeLogs(FormAFS form) : base(form,"logs","status_logs_selected","status_logs_none","status_logs_hover")

@@ -2,6 +2,8 @@ using cclib;
 using System;
 namespace afs {
   partial class NodeSessions : NodeAFS {
+    private PageSessions mPageSessions;
+
     public NodeSessions(FormAFS form) : base(form, "sessions", "status_sessions_selected", "status_sessions_none", "status_sessions_hover") {
 
       mPageSessions = new PageSessions(form, this);

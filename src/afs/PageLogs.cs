@@ -7,6 +7,29 @@ namespace afs
 {
     public partial class PageLogs : PageAFS
     {
+        private System.ComponentModel.IContainer components = null;
+        private TableLayoutPanel tableLayoutPanelMain;
+        private GroupBox groupBoxLogs;
+        private TableLayoutPanel tableLayoutPanelLogs;
+        private TableLayoutPanel tableLayoutPanelSearch;
+        private ComboBox comboBoxTimeSpan;
+        private Button buttonRefresh;
+        private Button buttonFilter;
+        private TextBox textBoxLogs;
+        private TableLayoutPanel tableLayoutPanelButtons;
+        private Button buttonSaveAs;
+        private Button buttonCopy;
+        private Button buttonSelectAll;
+
+        private bool mRetrieving;
+        private Module1.TIMESPAN mTimeSpan;
+
+        public PageLogs(FormAFS form, NodeAFS node) : base(form, node)
+        {
+            InitializeComponent();
+            xInitTimeSpan();
+        }
+
         /// <summary>
         /// Components are disposed only when they were created; the designer leaves this null when
         /// there are none.
@@ -101,7 +124,54 @@ namespace afs
             this.mRetrieving = retrieving;
         }
 
+        /// <summary>
+        /// Queries the logs of the chosen span that fit the filters: the user logs, or the FTP or
+        /// application logs.
+        /// </summary>
+        private void xSearch()
+        {
+            EventLogQuery query = this.mSAFLogs.GetMonLogsQuery();
+            Module1.xGetTimeSpan(this.mTimeSpan, out query.from, out query.to);
+            this.xSetRetrieving(query.type == 2 ? this.mSAFLogs.QueryLogsUsers() : this.mSAFLogs.QueryLogsMain());
+            this.xApplyDisablations();
+        }
+
+        private void xRetrievedMonResults()
+        {
+            this.textBoxLogs.Text = string.Join("\r\n", this.mSAFLogs.GetMonLogsResults().lines);
+            this.xSetRetrieving(false);
+            this.xApplyDisablations();
+        }
+
+        private void xInitTimeSpan()
+        {
+            this.mTimeSpan = Module1.TIMESPAN.TODAY;
+            this.xRefreshComboBox();
+        }
+
+        private void xRefreshComboBox()
+        {
+            Module1.xFillTimeSpans(this.comboBoxTimeSpan, this.mForm, this.mTimeSpan);
+        }
+
         // Event handlers:
+        private void comboBoxTimeSpan_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            this.mTimeSpan = (Module1.TIMESPAN)this.comboBoxTimeSpan.SelectedIndex;
+            this.xSearch();
+        }
+
+        private void buttonSaveAs_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    System.IO.File.WriteAllText(dialog.FileName, this.textBoxLogs.Text);
+                }
+            }
+        }
+
         private void buttonFilter_Click(object sender, EventArgs e)
         {
             using (FormLogFilters f = new FormLogFilters(this.mForm, this.mNode))

@@ -4,18 +4,50 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices; //pour appel dll
 using System.Runtime.ExceptionServices;
 using System.Text.RegularExpressions; //regular expression
-using PopupContextMenuFromMenu;
 using AFSAdmin;
 
 using Microsoft.Win32;
 
 using cclib;
-using cclib.CustomCode;
 
 namespace afs
 {
 	public partial class PageSessions : PageAFS
 	{
+		private System.ComponentModel.IContainer components = null;
+		private TableLayoutPanel tableLayoutPanelMain;
+		private GroupBox groupBoxLiveSessions;
+		private TableLayoutPanel tableLayoutPanelSessions;
+		private ComboBox comboBoxTimeSpan;
+		private GUIListView listViewSessions;
+		private ColumnHeader columnHeaderStartTime;
+		private ColumnHeader columnHeaderDuration;
+		private ColumnHeader columnHeaderUser;
+		private ColumnHeader columnHeaderIPAdress;
+		private ColumnHeader columnHeaderAction;
+		private ColumnHeader columnHeaderDetail;
+		private ColumnHeader columnHeaderDataIn;
+		private ColumnHeader columnHeaderDataOut;
+		private ColumnHeader columnHeaderUploaded;
+		private ColumnHeader columnHeaderDownloaded;
+		private ColumnHeader columnHeaderDeleted;
+		private ColumnHeader columnHeaderSessionID;
+		private ColumnHeader columnHeaderEndTime;
+		private ContextMenuStrip contextMenuStripSessions;
+		private ToolStripMenuItem viewlogsToolStripMenuItem;
+		private ToolStripMenuItem stoptransfersToolStripMenuItem;
+		private ToolStripMenuItem stoptransfersallToolStripMenuItem;
+		private ToolStripMenuItem disconnectusersToolStripMenuItem;
+		private ToolStripMenuItem disconnectusersallToolStripMenuItem;
+		private TableLayoutPanel tableLayoutPanelButtons;
+		private Button buttonDisconnectUsersAll;
+		private Button buttonDisconnectUsers;
+		private Button buttonStopTransfersAll;
+		private Button buttonStopTransfers;
+		private Button buttonViewLogs;
+
+		private Module1.TIMESPAN mTimeSpan;
+
 		/// <summary>
 		/// Stays null until SetNodeLogs is called, so code that opens logs from this page depends
 		/// on that call having been made first.
@@ -108,6 +140,13 @@ namespace afs
         public void Search()
         {
             xSearch();
+        }
+
+        /// <summary>Empties the list; no retrieval is running any more.</summary>
+        public void Reset()
+        {
+            listViewSessions.Items.Clear();
+            xSetRetrieving(false);
         }
 
         /// <summary>
@@ -203,6 +242,102 @@ namespace afs
 		#endregion
 
 		#region private
+
+		/// <summary>
+		/// Asks for the live sessions and for the closed sessions of the chosen span; each flag
+		/// stays set only while its answer is awaited.
+		/// </summary>
+		private void xSearch()
+		{
+			DataLogQuery query = mSAFSessions.GetMonDataQuery();
+			Module1.xGetTimeSpan(mTimeSpan, out query.from, out query.to);
+			mRetrievingLive = mSAFSessions.RetrieveLiveSessions();
+			mRetrievingOld = mSAFSessions.QueryOldSessions();
+		}
+
+		/// <summary>One row per session, live or closed, in the list's 13 columns.</summary>
+		private void xRetrievedMonResults()
+		{
+			xSetRetrieving(false);
+			listViewSessions.BeginUpdate();
+			listViewSessions.Items.Clear();
+			var sessions = new List<NetServiceLiveStatus.Session>(mSAFSessions.GetLiveSessions().sessions);
+			sessions.AddRange(mSAFSessions.GetMonDataResults().sessions.sessions);
+			foreach (NetServiceLiveStatus.Session session in sessions)
+			{
+				TimeSpan duration = (session.live ? DateTime.Now : session.endTime) - session.startTime;
+				listViewSessions.Items.Add(new ListViewItem(new string[] {
+					session.startTime.ToString("yyyy-MM-dd HH:mm:ss"), duration.ToString(@"hh\:mm\:ss"), session.user, session.ipAddress,
+					session.action, session.detail, session.dataIn.ToString(), session.dataOut.ToString(), session.uploaded.ToString(),
+					session.downloaded.ToString(), session.deleted.ToString(), session.sessionID,
+					session.live ? "" : session.endTime.ToString("yyyy-MM-dd HH:mm:ss") }));
+			}
+			listViewSessions.EndUpdate();
+		}
+
+		private void xInitTimeSpan()
+		{
+			mTimeSpan = Module1.TIMESPAN.TODAY;
+			xRefreshComboBox();
+		}
+
+		private void xRefreshComboBox()
+		{
+			Module1.xFillTimeSpans(comboBoxTimeSpan, mForm, mTimeSpan);
+		}
+
+		private void comboBoxTimeSpan_SelectionChangeCommitted(object sender, EventArgs e)
+		{
+			mTimeSpan = (Module1.TIMESPAN)comboBoxTimeSpan.SelectedIndex;
+			xSearch();
+		}
+
+		/// <summary>The session ids of the selected rows.</summary>
+		private List<EventLogSessionID> xSelectedSessionIDs()
+		{
+			var ids = new List<EventLogSessionID>();
+			foreach (ListViewItem item in listViewSessions.SelectedItems)
+				ids.Add(new EventLogSessionID(item.SubItems[columnHeaderSessionID.Index].Text));
+			return ids;
+		}
+
+		/// <summary>The logs of the selected session: its id goes into the logs query and the logs node is shown.</summary>
+		private void xViewLogs()
+		{
+			List<EventLogSessionID> ids = xSelectedSessionIDs();
+			if (ids.Count == 0)
+				return;
+			EventLogQuery query = mSAFLogs.GetMonLogsQuery();
+			query.type = 0;
+			query.sessionID = ids[0].id;
+			mForm.SelectNode(mNodeLogs);
+		}
+
+		private void buttonStopTransfers_Click(object sender, EventArgs e)
+		{
+			foreach (EventLogSessionID id in xSelectedSessionIDs())
+				mSAFSessions.SessionsStopTransfers(id);
+			xSearch();
+		}
+
+		private void buttonStopTransfersAll_Click(object sender, EventArgs e)
+		{
+			mSAFSessions.SessionsStopTransfersAll();
+			xSearch();
+		}
+
+		private void buttonDisconnectUsers_Click(object sender, EventArgs e)
+		{
+			foreach (EventLogSessionID id in xSelectedSessionIDs())
+				mSAFSessions.SessionsDisconnectUsers(id);
+			xSearch();
+		}
+
+		private void buttonDisconnectUsersAll_Click(object sender, EventArgs e)
+		{
+			mSAFSessions.SessionsDisconnectUsersAll();
+			xSearch();
+		}
 
 		private void InitializeComponent()
 		{

@@ -5,6 +5,9 @@ namespace afs
 {
     public partial class PageStatus : PageAFS
     {
+        private System.ComponentModel.IContainer components = null;
+        private SAFServices mStatus;
+
         /// <summary>
         /// Status page. It shows only labels, and the status object it needs is taken from the
         /// form.
@@ -411,11 +414,34 @@ namespace afs
             }
         }
         
+        /// <summary>Empties the value labels.</summary>
+        public void Reset()
+        {
+            foreach (Label label in xValueLabels())
+                label.Text = "";
+        }
+
+        private Label[] xValueLabels()
+        {
+            return new Label[] { labelServerStatusText, labelActivePortsText, labelDataInText, labelDataOutText, labelConnectionsCurrentText,
+                labelConnectionsTotalText, labelSSLConnectionsText, labelLoginsText, labelFileActivityText, labelFolderActivityText };
+        }
+
         /// <summary>
         /// The page holds no editable controls, so these hooks have nothing to do.
         /// </summary>
         protected override void xSetTableFirstColumnWidth()
         {
+        }
+
+        protected override void xUpdateSettingsToPage()
+        {
+            string[] values = { mForm.TranslateLiteral(mStatus.active ? "active" : "inactive"), mStatus.activePorts, mStatus.dataIn.ToString("N0"),
+                mStatus.dataOut.ToString("N0"), mStatus.connectionsCurrent.ToString(), mStatus.connectionsTotal.ToString(),
+                mStatus.connectionsSSL.ToString(), mStatus.logins.ToString(), mStatus.fileActivity.ToString(), mStatus.folderActivity.ToString() };
+            Label[] labels = xValueLabels();
+            for (int i = 0; i < labels.Length; i++)
+                labels[i].Text = values[i];
         }
 
         protected override void xRetrieveSettingsFromPage()

@@ -1,4 +1,4 @@
-namespace syrinex;
+namespace afs;
 
 using cclib;
 using System;
@@ -10,6 +10,56 @@ using System.Windows.Forms;
 
 public partial class FormLogFilters : GUIFormPopup
 {
+    private Container components = null;
+    private TableLayoutPanel tableLayoutPanelMain;
+    private GroupBox groupBoxLogType;
+    private TableLayoutPanel tableLayoutPanelLogType;
+    private RadioButton radioButtonUserLogs;
+    private RadioButton radioButtonApplicationLogs;
+    private RadioButton radioButtonFTPLogs;
+    private GroupBox groupBoxLogFilters;
+    private TableLayoutPanel tableLayoutPanelLogFilters;
+    private Label labelError;
+    private TextBox textBoxError;
+    private Label labelDetails;
+    private TextBox textBoxDetails;
+    private Label labelAction;
+    private TextBox textBoxAction;
+    private Label labelRemoteIPAddress;
+    private TextBox textBoxRemoteIPAddress;
+    private Label labelSessionID;
+    private TextBox textBoxSessionID;
+    private Label labelUser;
+    private TextBox textBoxUser;
+    private TableLayoutPanel tableLayoutPanelButtons;
+    private Button buttonOK;
+    private Button buttonCancel;
+    private Button buttonHelp;
+
+    /// <summary>The logs query the dialog edits, and its filters as they were when it opened.</summary>
+    private EventLogQuery mSettings;
+    private uint mOriginalLogsFilterType;
+    private string mOriginalLogsFilterUser;
+    private string mOriginalLogsFilterSessionID;
+    private string mOriginalLogsFilterRemoteIP;
+    private string mOriginalLogsFilterAction;
+    private string mOriginalLogsFilterDetails;
+    private string mOriginalLogsFilterError;
+
+    public FormLogFilters(FormAFS form, NodeAFS node)
+        : base(form, node)
+    {
+        mSettings = form.GetSAFLogs().GetMonLogsQuery();
+        mOriginalLogsFilterType = NativeSettings.GetLogsFilterType(mSettings);
+        mOriginalLogsFilterUser = NativeSettings.GetLogsFilterUser(mSettings);
+        mOriginalLogsFilterSessionID = NativeSettings.GetLogsFilterSessionID(mSettings);
+        mOriginalLogsFilterRemoteIP = NativeSettings.GetLogsFilterRemoteIP(mSettings);
+        mOriginalLogsFilterAction = NativeSettings.GetLogsFilterAction(mSettings);
+        mOriginalLogsFilterDetails = NativeSettings.GetLogsFilterDetails(mSettings);
+        mOriginalLogsFilterError = NativeSettings.GetLogsFilterError(mSettings);
+        InitializeComponent();
+    }
+
     private void InitializeComponent()
     {
         tableLayoutPanelMain = new TableLayoutPanel();
@@ -405,7 +455,7 @@ public partial class FormLogFilters : GUIFormPopup
         }
         // Only 0, 1 and 2 select a radio button. Any other value leaves the log type choice
         // unchanged.
-        switch (*NativeSettings.GetLogsFilterType(mSettings))
+        switch (NativeSettings.GetLogsFilterType(mSettings))
         {
             case 0:
                 radioButtonFTPLogs.Checked = true;
@@ -417,11 +467,23 @@ public partial class FormLogFilters : GUIFormPopup
                 radioButtonUserLogs.Checked = true;
                 break;
         }
+        textBoxUser.Text = new string(NativeSettings.CStr(NativeSettings.GetLogsFilterUser(mSettings)));
         textBoxSessionID.Text = new string(NativeSettings.CStr(NativeSettings.GetLogsFilterSessionID(mSettings)));
         textBoxRemoteIPAddress.Text = new string(NativeSettings.CStr(NativeSettings.GetLogsFilterRemoteIP(mSettings)));
         textBoxAction.Text = new string(NativeSettings.CStr(NativeSettings.GetLogsFilterAction(mSettings)));
         textBoxDetails.Text = new string(NativeSettings.CStr(NativeSettings.GetLogsFilterDetails(mSettings)));
         textBoxError.Text = new string(NativeSettings.CStr(NativeSettings.GetLogsFilterError(mSettings)));
+    }
+
+    protected override void xRetrieveSettingsFromPage()
+    {
+        NativeSettings.SetLogsFilterType(mSettings, radioButtonUserLogs.Checked ? 2u : radioButtonApplicationLogs.Checked ? 1u : 0u);
+        NativeSettings.SetLogsFilterUser(mSettings, textBoxUser.Text.Trim());
+        NativeSettings.SetLogsFilterSessionID(mSettings, textBoxSessionID.Text.Trim());
+        NativeSettings.SetLogsFilterRemoteIP(mSettings, textBoxRemoteIPAddress.Text.Trim());
+        NativeSettings.SetLogsFilterAction(mSettings, textBoxAction.Text.Trim());
+        NativeSettings.SetLogsFilterDetails(mSettings, textBoxDetails.Text.Trim());
+        NativeSettings.SetLogsFilterError(mSettings, textBoxError.Text.Trim());
     }
 
     protected override void xDoDisablations()
