@@ -3,6 +3,8 @@ namespace afs
     using cclib;
     using System;
     using System.Drawing;
+    using System.Globalization;
+    using System.Linq;
     using System.Windows.Forms;
 
     public partial class FormSSLCertificateCreate : GUIFormPopup
@@ -36,6 +38,12 @@ namespace afs
         private TextBox textBoxOrganization;
         private TextBox textBoxStateOrProvince;
         private TextBox textBoxTownOrCity;
+        private System.ComponentModel.IContainer components = null;
+        private FormAFS mForm;
+        private SAFSSLCertList mSSLCerts;
+        private NetSSLCertCreate mSSLCertCreate;
+        private byte[] mSSLSeed;
+        private DateTime mSSLSeedDateTime;
 
         /// <summary>
         /// Caches the settings' certificate list and create state for the dialog's lifetime; the
@@ -63,8 +71,75 @@ namespace afs
             }
         }
 
+        /// <summary>
+        /// Lists the countries by name (the certificate takes their two-letter code), selects this
+        /// machine's region when listed, and proposes an expiry one year ahead.
+        /// </summary>
+        protected override void xUpdateSettingsToPage()
+        {
+            this.comboBoxCountry.DisplayMember = "EnglishName";
+            this.comboBoxCountry.Items.AddRange(CultureInfo.GetCultures(CultureTypes.SpecificCultures)
+                .Select(culture => new RegionInfo(culture.Name)).GroupBy(region => region.TwoLetterISORegionName)
+                .Select(regions => regions.First()).OrderBy(region => region.EnglishName).ToArray());
+            this.comboBoxCountry.SelectedItem = this.comboBoxCountry.Items.Cast<RegionInfo>()
+                .FirstOrDefault(region => region.TwoLetterISORegionName == RegionInfo.CurrentRegion.TwoLetterISORegionName);
+            this.dateTimePickerExpiryDate.Value = DateTime.Today.AddYears(1);
+        }
+
         protected override void xDoDisablations()
         {
+        }
+
+        private void buttonOK_Click(object sender, EventArgs e)
+        {
+            string name = this.textBoxCertificateName.Text.Trim();
+            // The certificate name and the common name are required, and the name must be new.
+            if (name.Length == 0 || this.textBoxCommonName.Text.Trim().Length == 0)
+            {
+                MessageBox.Show(this, this.mForm.TranslateLiteralNoShortcutKeys("sslcertificaterequiredfields"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+            if (this.mSSLCerts.certs.Any(cert => string.Equals(cert.name, name, StringComparison.OrdinalIgnoreCase)))
+            {
+                MessageBox.Show(this, this.mForm.TranslateLiteralNoShortcutKeys("sslcertificatenameexists") + " " + name, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+            this.mSSLCertCreate.name = name;
+            this.mSSLCertCreate.commonName = this.textBoxCommonName.Text.Trim();
+            this.mSSLCertCreate.emailAddress = this.textBoxEmailAddress.Text.Trim();
+            this.mSSLCertCreate.organization = this.textBoxOrganization.Text.Trim();
+            this.mSSLCertCreate.department = this.textBoxDepartment.Text.Trim();
+            this.mSSLCertCreate.townOrCity = this.textBoxTownOrCity.Text.Trim();
+            this.mSSLCertCreate.stateOrProvince = this.textBoxStateOrProvince.Text.Trim();
+            RegionInfo country = this.comboBoxCountry.SelectedItem as RegionInfo;
+            this.mSSLCertCreate.country = country != null ? country.TwoLetterISORegionName : "";
+            this.mSSLCertCreate.expiry = this.dateTimePickerExpiryDate.Value.Date;
+            this.mSSLCertCreate.keyBits = this.radioButton4096Bits.Checked ? 4096u : 2048u;
+            base.DialogResult = DialogResult.OK;
+            base.Close();
+        }
+
+        private void FormSSLCertificateCreate_KeyDown(object sender, KeyEventArgs e)
+        {
+            this.xMixSeed(e.KeyValue);
+        }
+
+        private void FormSSLCertificateCreate_KeyUp(object sender, KeyEventArgs e)
+        {
+            this.xMixSeed(e.KeyValue);
+        }
+
+        /// <summary>Mixes a key and the time since the last key event into the seed.</summary>
+        private void xMixSeed(int key)
+        {
+            DateTime now = DateTime.Now;
+            ulong mix = ((ulong)(now - this.mSSLSeedDateTime).Ticks << 8) ^ (ulong)key;
+            this.mSSLSeedDateTime = now;
+            for (int i = 0; i < this.mSSLSeed.Length; i++)
+            {
+                this.mSSLSeed[i] = (byte)((ulong)((this.mSSLSeed[i] << 1) | (this.mSSLSeed[i] >> 7)) ^ mix);
+                mix = (mix >> 8) | (mix << 56);
+            }
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)

@@ -2,6 +2,7 @@ using cclib;
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -9,6 +10,11 @@ namespace afs
 {
   public partial class FormSSLCertificateImport : GUIFormPopup
   {
+    private IContainer components = null;
+    private FormAFS mForm;
+    private SAFSSLCertList mSSLCerts;
+    private SAFSSLCertImport mSSLCertImport;
+
     public FormSSLCertificateImport(FormAFS form, NodeAFS node) : base(form, node)
     {
       mForm = form;
@@ -81,6 +87,26 @@ namespace afs
 
         textBoxCertificate.Text = openDlg.FileName;
       }
+    }
+
+    private void buttonOK_Click(object sender, EventArgs e)
+    {
+      // Both files must exist; their contents go to the server with the optional name.
+      foreach (string path in new string[] { textBoxPrivateKey.Text, textBoxCertificate.Text })
+      {
+        if (!File.Exists(path))
+        {
+          MessageBox.Show(this, mForm.TranslateLiteralNoShortcutKeys("filenotfound") + " " + path, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+          return;
+        }
+      }
+      mSSLCertImport.name = textBoxCertificateName.Text.Trim();
+      mSSLCertImport.certificate.name = Path.GetFileName(textBoxCertificate.Text);
+      mSSLCertImport.certificate.data = File.ReadAllBytes(textBoxCertificate.Text);
+      mSSLCertImport.privateKey.name = Path.GetFileName(textBoxPrivateKey.Text);
+      mSSLCertImport.privateKey.data = File.ReadAllBytes(textBoxPrivateKey.Text);
+      DialogResult = DialogResult.OK;
+      Close();
     }
 
     private void buttonCancel_Click(object sender, EventArgs e)
@@ -336,5 +362,21 @@ namespace afs
 
     }
     #endregion
+
+    private TableLayoutPanel tableLayoutPanelMain;
+    private TableLayoutPanel tableLayoutPanelButtons;
+    private Button buttonCancel;
+    private Button buttonOK;
+    private Button buttonHelp;
+    private GroupBox groupBoxImportCertificate;
+    private TableLayoutPanel tableLayoutPanelSSLCertificate;
+    private TextBox textBoxCertificateName;
+    private Label labelCertificateName;
+    private Button buttonCertificate;
+    private TextBox textBoxCertificate;
+    private Label labelCertificate;
+    private Label labelPrivateKey;
+    private TextBox textBoxPrivateKey;
+    private Button buttonPrivateKey;
   }
 }

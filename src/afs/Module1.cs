@@ -51,6 +51,15 @@ namespace afs
 
 		#region messages, SSL certificates, licence
 
+		/// <summary>The seed the key timing of the create dialog is mixed into.</summary>
+		public static byte[] eii(NetSSLCertCreate create) { return create.seed; }
+
+		/// <summary>Whether the licence is a trial.</summary>
+		public static bool etp(SAFLicenseStatus status) { return status.trial; }
+
+		/// <summary>Whether the licence has expired.</summary>
+		public static bool eto(SAFLicenseStatus status) { return status.expired; }
+
 		#endregion
 
 		#region copy and compare

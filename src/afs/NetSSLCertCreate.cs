@@ -16,6 +16,6 @@ namespace afs
 		public string commonName = "";
 		public DateTime expiry;
 		public uint keyBits = 2048;
-		public byte[] seed = new byte[0];
+		public byte[] seed = new byte[32];
 	}
 }

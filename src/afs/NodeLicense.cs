@@ -6,6 +6,8 @@ namespace afs
 {
     partial class NodeLicense : NodeAFS
     {     
+        private PageLicense mPageLicense;
+
         #region Public Methods
         public NodeLicense(FormAFS form)
             : base(form, "license", "settings_license_selected", "settings_license_none", "settings_license_hover")

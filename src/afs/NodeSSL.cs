@@ -2,7 +2,6 @@ namespace afs
 {
 	using System.Runtime.InteropServices;
 	using System.Runtime.ExceptionServices;
-	using cclib.CustomCode;
 	using cclib;
 
 	/// <summary>
@@ -49,62 +48,22 @@ namespace afs
 			{
 				switch (action)
 				{
-					case SAFClientMainGUI.SAFACTION.LIBRARY_HELLO:
+					case SAFClientMainGUI.SAFACTION.CONNECTLOCAL:
+					case SAFClientMainGUI.SAFACTION.CONNECTREMOTE:
 						this.UpdateSettingsToPages();
 						break;
-					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETGETHOSTCONFIG:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETLISTHOSTS:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETLISTRUNNINGHOSTS:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETLISTSCHEDULES:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETLISTSCHEDULEDEVENTS:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETADDHOST:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETUPDATEHOST:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETENABLEHOST:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETDISABLEHOST:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETADDSCHEDULEDTASK:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETADDSCHEDULEDSTOP:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETADDSCHEDULEDSTART:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETREMOVESCHEDULE:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETREMOVESCHEDULEDTASK:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETREMOVESCHEDULEDTASKS:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETUPDATESCHEDULEDSTOP:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_PLANETUPDATESCHEDULEDSTART:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_SAFSERVERLIST:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_SAFSERVERADD:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_SAFSERVERUPDATE:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_SAFSERVERREMOVE:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_SSLLOADCONTEXT:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_SSLUNLOADCONTEXT:
-						break;
-					// After a partner certificate is added, updated or removed, the list is
-					// fetched again. The page is redrawn only when that fetch reports
-					// SSLLISTCERTS, so it never shows a list from before the change.
-					case SAFClientMainGUI.SAFACTION.LIBRARY_SSLADDPARTNERCERT:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_SSLUPDATEPARTNERCERT:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_SSLREMOVEPARTNERCERT:
+					// After a certificate is created, imported or deleted, the list is fetched
+					// again. The page is redrawn only when that fetch reports RETRSSLCERTS, so it
+					// never shows a list from before the change.
+					case SAFClientMainGUI.SAFACTION.COMMITSSLCERTCREATE:
+					case SAFClientMainGUI.SAFACTION.COMMITSSLCERTIMPORT:
+					case SAFClientMainGUI.SAFACTION.DELETESSLCERT:
 						this.mSAFSettings.RetrieveSSLCerts();
 						break;
 					// This is the only action that redraws the certificate page; every SSL change
 					// reaches the page through this path.
-					case SAFClientMainGUI.SAFACTION.LIBRARY_SSLLISTCERTS:
+					case SAFClientMainGUI.SAFACTION.RETRSSLCERTS:
 						this.mPageSSL.ShowSSLCert();
-						break;
-					case SAFClientMainGUI.SAFACTION.LIBRARY_STSGETSERVICESTATUS:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_STSGETSTATUSSUMMARY:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_STSGETDETAILEDSTATUS:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_STSGETSERVICECONFIG:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_STSUPDATESERVICECONFIG:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_STSGETSTATUSDETAIL:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_STSGETHISTORY:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_STSGETLIMITEDPARTNERCAPACITY:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_MONSETMONITORINGTIMEOUT:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_MONGETMONITORINGSTATUS:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_MONGETSESSIONLIVE:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_MONGETSESSIONHISTORY:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_MONSTOPTRANSFERS:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_MONSTOPTRANSFERSALL:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_MONDISCONNECTUSERS:
-					case SAFClientMainGUI.SAFACTION.LIBRARY_MONDISCONNECTUSERSALL:
 						break;
 					default:
 						break;

@@ -4,14 +4,22 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Reflection;
 using System.Drawing;
-using SAFSettings;
+using System.Configuration;
+using System.Diagnostics;
 using cclib;
-using Utils;
 
 namespace afs
 {
     public partial class PageLicense : PageAFS
     {
+        private IContainer components = null;
+        private SAFLicenseStatus mSettings;
+        private SAFLicenseKeys mKeys;
+        private Bitmap mTickOn;
+        private Bitmap mTickOff;
+        // Set while a key sent from this page awaits the server's answer.
+        private bool mActivating;
+
         #region constructor/destructor
 
         /// <summary>
@@ -32,6 +40,7 @@ namespace afs
                 mTickOff = (Bitmap)resmgr.GetObject("tickoff");
 
                 xSetIgnoreReadOnly(true);
+                form.SAFResult += xHandleSAFResult;
             }
             catch(Exception)
             {
@@ -71,6 +80,16 @@ namespace afs
             xSetTableFullWidth(tableLayoutPanelFeatures);
         }
 
+        protected override void xUpdateSettingsToPage()
+        {
+            labelKey.Text = mForm.TranslateLiteral("licensekey:") + " " + mSettings.key;
+            labelDescription.Text = mSettings.description;
+            pictureBoxEnabled.Image = mSettings.featureEnabled ? mTickOn : mTickOff;
+            pictureBoxSSL.Image = mSettings.featureSSL ? mTickOn : mTickOff;
+            pictureBoxUpdates.Image = mSettings.featureUpdates ? mTickOn : mTickOff;
+            pictureBoxSupport.Image = mSettings.featureSupport ? mTickOn : mTickOff;
+        }
+
         protected override void xRetrieveSettingsFromPage()
         {
         }
@@ -91,6 +110,35 @@ namespace afs
 
         protected override void xEnableOverallEnableControl()
         {
+        }
+
+        private void buttonActivateLicenseKey_Click(object sender, EventArgs e)
+        {
+            string key = Microsoft.VisualBasic.Interaction.InputBox(mForm.TranslateLiteralNoShortcutKeys("licensekey:"), mForm.TranslateLiteralNoShortcutKeys("activatelicensekey"), mSettings.key).Trim();
+            if (key.Length > 0)
+            {
+                mKeys.key = key;
+                mActivating = mSAFSettings.UpdateLicenseKeys(false);
+            }
+        }
+
+        /// <summary>
+        /// Shows the server's answer to the key sent from this page: the refusal of the update, or
+        /// the commit's outcome, after which the licence status is fetched again.
+        /// </summary>
+        private void xHandleSAFResult(SAFClientMainGUI.SAFACTION action, bool success)
+        {
+            if (!mActivating || !(action == SAFClientMainGUI.SAFACTION.COMMITLICENSEKEYS || (action == SAFClientMainGUI.SAFACTION.UPDATELICENSEKEYS && !success)))
+                return;
+            mActivating = false;
+            MessageBox.Show(this, success ? mForm.TranslateLiteralNoShortcutKeys("licensekeyactivated") : mForm.GetStatusText(), mForm.TranslateLiteralNoShortcutKeys("activatelicensekey"), MessageBoxButtons.OK, success ? MessageBoxIcon.Information : MessageBoxIcon.Exclamation);
+            if (success)
+                mSAFSettings.RetrieveLicenseStatus();
+        }
+
+        private void buttonBuyNow_Click(object sender, EventArgs e)
+        {
+            Process.Start(ConfigurationManager.AppSettings["PurchaseAddress"]);
         }
 
         #endregion //member functions
@@ -382,5 +430,23 @@ namespace afs
 
         }
         #endregion
+
+        private TableLayoutPanel tableLayoutPanelMain;
+        private GroupBox groupBoxLicense;
+        private TableLayoutPanel tableLayoutPanelLicense;
+        private Label labelKey;
+        private Label labelDescription;
+        private TableLayoutPanel tableLayoutPanelButtons;
+        private Button buttonActivateLicenseKey;
+        private Button buttonBuyNow;
+        private TableLayoutPanel tableLayoutPanelFeatures;
+        private Label labelEnabled;
+        private Label labelSSL;
+        private PictureBox pictureBoxSSL;
+        private PictureBox pictureBoxEnabled;
+        private Label labelUpdates;
+        private PictureBox pictureBoxUpdates;
+        private Label labelSupport;
+        private PictureBox pictureBoxSupport;
     }
 }

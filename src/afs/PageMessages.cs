@@ -5,6 +5,12 @@ using cclib;
 
 namespace afs {
   public partial class PageMessages : PageAFS {
+    private IContainer components = null;
+    private FTPMessages mMessages;
+    private FTPMessages mMessagesDefault;
+    // The message shown in the text box, -1 while none is.
+    private int mSelectedMessageIndex;
+
     unsafe public PageMessages(FormAFS form, NodeAFS node) : base(form, node) {
 
       // Both point into the settings held by the form; edits on this page write straight into
@@ -23,20 +29,27 @@ namespace afs {
     }
 
     unsafe protected override void xUpdateSettingsToPage() {
-      textBoxMessageLineSize.Text = swapString.ulongToString(mMessages->messageLineSize);
+      textBoxMessageLineSize.Text = swapString.ulongToString(mMessages.messageLineSize);
 
       // Names are added only on the first call, so later refreshes keep the list and its
       // selection.
       if (listBoxMessages.Items.Count == 0)
-        for (ulong index = 0; index < mMessages->messages.size(); index++) {
-          string messageDisplay = swapString.charPtrToString(mMessages->messageNames[index]);
+        for (ulong index = 0; index < mMessages.messages.size(); index++) {
+          string messageDisplay = swapString.charPtrToString(mMessages.messageNames[index]);
           listBoxMessages.Items.Add(messageDisplay);
         }
       // Selects the first message when nothing is selected; with an empty list this stays -1.
-      if (listBoxMessages.SelectedIndex == -1)
+      if (listBoxMessages.SelectedIndex == -1 && listBoxMessages.Items.Count > 0)
         listBoxMessages.SelectedIndex = 0;
 
       xLoadMessage();
+    }
+
+    unsafe protected override void xRetrieveSettingsFromPage() {
+      mMessages.messageLineSize = textBoxMessageLineSize.Ulong;
+      // The text goes back only into the message it was loaded from.
+      if (mSelectedMessageIndex != -1)
+        mMessages.messages[(ulong)mSelectedMessageIndex] = new fc(textBoxText.Text);
     }
 
     protected override void xDoDisablations() {
@@ -51,8 +64,8 @@ namespace afs {
 
       // Guards against a selection outside the message list, which leaves mSelectedMessageIndex at
       // -1 and the text box unchanged.
-      if (listBoxMessages.SelectedIndex >= 0 && (ulong)listBoxMessages.SelectedIndex < mMessages->messages.size()) {
-        string message = swapString.charPtrToString(mMessages->messages[(ulong)listBoxMessages.SelectedIndex]);
+      if (listBoxMessages.SelectedIndex >= 0 && (ulong)listBoxMessages.SelectedIndex < mMessages.messages.size()) {
+        string message = swapString.charPtrToString(mMessages.messages[(ulong)listBoxMessages.SelectedIndex]);
         textBoxText.Text = message;
         mSelectedMessageIndex = listBoxMessages.SelectedIndex;
       }
@@ -72,12 +85,19 @@ namespace afs {
 
             // Copies the default entry at the same index over the current one; both lists are
             // indexed alike, so index must be below the size of each.
-            mMessages->messages[(ulong)index] = mMessagesDefault->messages[(ulong)index];
-            string messageDisplay = swapString.charPtrToString(mMessages->messages[(ulong)index]);
+            mMessages.messages[(ulong)index] = mMessagesDefault.messages[(ulong)index];
+            string messageDisplay = swapString.charPtrToString(mMessages.messages[(ulong)index]);
             textBoxText.Text = messageDisplay;
 
             mSelectedMessageIndex = index;
           }
+    }
+
+    private void buttonRestoreAllDefaults_Click(object sender, EventArgs e) {
+      if (MessageBox.Show(this, mForm.TranslateLiteralNoShortcutKeys("messagesrestorealldefaultsmessage"), mForm.TranslateLiteralNoShortcutKeys("restorealldefaults"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
+        mSAFSettings.ResetMessages();
+        mNode.UpdateSettingsToPages();
+      }
     }
 
     #region Component Designer generated code
@@ -271,6 +291,19 @@ namespace afs {
 
     }
     #endregion
+
+    private TableLayoutPanel tableLayoutPanelMain;
+    private GroupBox groupBoxMessages;
+    private TableLayoutPanel tableLayoutPanelMessages;
+    private Label labelMessage;
+    private Label labelMessageLineSize;
+    private GUITextBoxULONG textBoxMessageLineSize;
+    private Label labelText;
+    private TextBox textBoxText;
+    private ListBox listBoxMessages;
+    private TableLayoutPanel tableLayoutPanelButtons;
+    private Button buttonRestoreDefault;
+    private Button buttonRestoreAllDefaults;
 
     protected override void Dispose(bool disposing) {
       if (disposing && components != null)

@@ -1,0 +1,214 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using afs;
+using cclib;
+using Xunit;
+using ACTION = afs.SAFClientMainGUI.SAFACTION;
+
+namespace AFSAdmin.Tests
+{
+	public class MessagesSSLLicenseTests
+	{
+		/// <summary>The main window with the node (an internal afs class, by name) in a test zone, shown, connected and the node selected.</summary>
+		private static FormAFS Open(string nodeClass, out GUIPage page)
+		{
+			var form = new FormAFS();
+			var node = (GUINode)Activator.CreateInstance(typeof(FormAFS).Assembly.GetType("afs." + nodeClass), form);
+			form.AddZone(new TestZone(form, node));
+			form.Show();
+			form.SelectNode(node);
+			StandIn.Until(() => form.GetSAFSettings().IsConnected());
+			page = node.Pages[0];
+			return form;
+		}
+
+		private static T Find<T>(Control parent, string name) where T : Control
+		{
+			return (T)parent.Controls.Find(name, true).Single();
+		}
+
+		/// <summary>A test that turns true once the action's result has reached the window.</summary>
+		private static Func<bool> Arrives(FormAFS form, ACTION expected)
+		{
+			bool arrived = false;
+			form.SAFResult += (action, success) => arrived |= action == expected;
+			return () => arrived;
+		}
+
+		/// <summary>Runs <paramref name="act"/> on the next modal window that is not one of the program's (a message or input box).</summary>
+		private static void OnBox(Action<Form> act)
+		{
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && !(f is GUIPage));
+				if (box != null)
+				{
+					timer.Dispose();
+					box.BeginInvoke(act, box);
+				}
+			};
+			timer.Start();
+		}
+
+		[Fact]
+		public void MessagesAreSavedAndTheServersDefaultsComeBack()
+		{
+			using (var standIn = new StandIn())
+			{
+				using (FormAFS form = Open("NodeMessages", out GUIPage page))
+				{
+					var list = Find<ListBox>(page, "listBoxMessages");
+					StandIn.Until(() => list.Items.Count > 1);
+					list.SelectedIndex = 1;
+					Find<TextBox>(page, "textBoxText").Text = "See you.";
+					Find<TextBox>(page, "textBoxMessageLineSize").Text = "60";
+					list.SelectedIndex = 0;
+					Assert.Equal("Welcome to the FTP server.", Find<TextBox>(page, "textBoxText").Text);
+					Func<bool> committed = Arrives(form, ACTION.COMMITMESSAGES);
+					StandIn.Click(form, "Save");
+					StandIn.Until(committed);
+				}
+				using (FormAFS form = Open("NodeMessages", out GUIPage page))
+				{
+					var list = Find<ListBox>(page, "listBoxMessages");
+					var text = Find<TextBox>(page, "textBoxText");
+					StandIn.Until(() => list.Items.Count > 1);
+					Assert.Equal("60", Find<TextBox>(page, "textBoxMessageLineSize").Text);
+					Assert.Equal("Welcome to the FTP server.", text.Text);
+					list.SelectedIndex = 1;
+					Assert.Equal("See you.", text.Text);
+
+					StandIn.Click<Form>("Yes");
+					StandIn.Click(page, "Restore default");
+					Assert.Equal("Goodbye.", text.Text);
+					StandIn.Click(form, "Restore");
+					Assert.Equal("See you.", text.Text);
+
+					StandIn.Click<Form>("Yes");
+					StandIn.Click(page, "Restore all defaults");
+					Assert.Equal("Goodbye.", text.Text);
+					Assert.Equal("80", Find<TextBox>(page, "textBoxMessageLineSize").Text);
+					Assert.True(StartTests.All<Button>(form).Single(b => b.Text == "&Save").Enabled);
+				}
+			}
+		}
+
+		[Fact]
+		public void ResetWhileNotConnectedLeavesTheEmptyMessagesPage()
+		{
+			StandIn.SetConfig("AdminPort", "1");
+			using (var form = new FormAFS())
+			{
+				var node = (GUINode)Activator.CreateInstance(typeof(FormAFS).Assembly.GetType("afs.NodeMessages"), form);
+				form.AddZone(new TestZone(form, node));
+				form.Show();
+				form.SelectNode(node);
+				StandIn.Click(form, "Reset");
+				Assert.Equal(-1, Find<ListBox>(node.Pages[0], "listBoxMessages").SelectedIndex);
+			}
+		}
+
+		[Fact]
+		public void CertificatesAreCreatedImportedAndDeletedAndBadCreatesRefused()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "afs-ssl-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			string key = Path.Combine(folder, "k.pem"), cert = Path.Combine(folder, "c.pem");
+			using (Process openssl = Process.Start(new ProcessStartInfo("openssl", "req -x509 -newkey rsa:2048 -nodes -subj /CN=imported.example -keyout " + key + " -out " + cert + " -days 30") { UseShellExecute = false, RedirectStandardError = true }))
+			{
+				openssl.StandardError.ReadToEnd();
+				openssl.WaitForExit();
+			}
+			using (var standIn = new StandIn())
+			using (FormAFS form = Open("NodeSSL", out GUIPage page))
+			{
+				var list = Find<ListView>(page, "listViewSSLCertificates");
+
+				StandIn.OnDialog<FormSSLCertificateCreate>(d =>
+				{
+					Find<TextBox>(d, "textBoxCertificateName").Text = "site";
+					Find<TextBox>(d, "textBoxCommonName").Text = "site.example";
+					Find<RadioButton>(d, "radioButton2048Bits").Checked = true;
+					StandIn.Click(d, "OK");
+				});
+				StandIn.Click(page, "Create");
+				StandIn.Until(() => list.Items.Count == 1);
+				ListViewItem created = list.Items[0];
+				Assert.Equal("site", created.Text);
+				Assert.Contains("CN=site.example", created.SubItems[1].Text);
+				Assert.Equal(DateTime.Today.AddYears(1).ToShortDateString(), created.SubItems[2].Text);
+
+				foreach (string name in new[] { "", "SITE" })
+				{
+					bool refused = false;
+					StandIn.OnDialog<FormSSLCertificateCreate>(d =>
+					{
+						Find<TextBox>(d, "textBoxCertificateName").Text = name;
+						Find<TextBox>(d, "textBoxCommonName").Text = "other.example";
+						OnBox(box => { refused = d.Visible; StandIn.Click(box, "OK"); });
+						StandIn.Click(d, "OK");
+						StandIn.Click(d, "Cancel");
+					});
+					StandIn.Click(page, "Create");
+					Assert.True(refused);
+				}
+
+				bool importRefused = false;
+				StandIn.OnDialog<FormSSLCertificateImport>(d =>
+				{
+					Find<TextBox>(d, "textBoxPrivateKey").Text = key + ".missing";
+					Find<TextBox>(d, "textBoxCertificate").Text = cert;
+					OnBox(box => { importRefused = d.Visible; StandIn.Click(box, "OK"); });
+					StandIn.Click(d, "OK");
+					Find<TextBox>(d, "textBoxPrivateKey").Text = key;
+					Find<TextBox>(d, "textBoxCertificateName").Text = "imported";
+					StandIn.Click(d, "OK");
+				});
+				StandIn.Click(page, "Import");
+				StandIn.Until(() => list.Items.Count == 2);
+				Assert.True(importRefused);
+				ListViewItem imported = list.Items.Cast<ListViewItem>().Single(i => i.Text == "imported");
+				Assert.Contains("CN=imported.example", imported.SubItems[1].Text);
+
+				created = list.Items.Cast<ListViewItem>().Single(i => i.Text == "site");
+				created.Selected = true;
+				StandIn.Click<Form>("Yes");
+				StandIn.Click(page, "Delete");
+				StandIn.Until(() => list.Items.Count == 1);
+				Assert.Equal("imported", list.Items[0].Text);
+			}
+			Directory.Delete(folder, true);
+		}
+
+		[Fact]
+		public void LicenceShowsTheTrialAndARefusedKeyChangesNothing()
+		{
+			using (var standIn = new StandIn())
+			using (FormAFS form = Open("NodeLicense", out GUIPage page))
+			{
+				var description = Find<Label>(page, "labelDescription");
+				StandIn.Until(() => description.Text == "Unlicensed trial");
+				Assert.True(Find<Button>(page, "buttonBuyNow").Visible);
+				string keyText = Find<Label>(page, "labelKey").Text;
+
+				OnBox(input =>
+				{
+					StartTests.All<TextBox>(input).Single().Text = "AAAA-BBBB-CCCC";
+					StandIn.Click(input, "OK");
+				});
+				StandIn.Click(page, "Activate licence key");
+				bool answered = false;
+				OnBox(answer => { answered = true; StandIn.Click(answer, "OK"); });
+				StandIn.Until(() => answered);
+				Assert.Contains("refused", form.GetStatusText());
+				Assert.Equal("Unlicensed trial", description.Text);
+				Assert.Equal(keyText, Find<Label>(page, "labelKey").Text);
+				Assert.True(form.GetSAFSettings().GetLicenseStatus().trial);
+			}
+		}
+	}
+}
