@@ -150,26 +150,16 @@ namespace cclib
 			}
 		}
 
-		/// <summary>The columns share the table's width evenly.</summary>
+		/// <summary>The table spans the full width of the space it stands in; its columns keep their styles.</summary>
 		protected void xSetTableFullWidth(TableLayoutPanel table)
 		{
-			int count = Math.Min(table.ColumnCount, table.ColumnStyles.Count);
-			for (int i = 0; i < count; i++)
-			{
-				table.ColumnStyles[i].SizeType = SizeType.Percent;
-				table.ColumnStyles[i].Width = 100F / count;
-			}
+			table.Width = table.Parent.DisplayRectangle.Width - table.Margin.Horizontal;
 		}
 
-		/// <summary>The columns share the left half of the table evenly.</summary>
+		/// <summary>The table spans half the width of the space it stands in.</summary>
 		protected void xSetTableHalfWidth(TableLayoutPanel table)
 		{
-			int count = Math.Min(table.ColumnCount, table.ColumnStyles.Count);
-			for (int i = 0; i < count; i++)
-			{
-				table.ColumnStyles[i].SizeType = SizeType.Absolute;
-				table.ColumnStyles[i].Width = table.Width / (2 * count);
-			}
+			table.Width = (table.Parent.DisplayRectangle.Width - table.Margin.Horizontal) / 2;
 		}
 
 		protected void xEnableControl(Control control, bool enable)
