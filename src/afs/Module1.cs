@@ -43,6 +43,30 @@ namespace afs
 
 		#region settings: admin, FTP, web admin, IP control
 
+		public static bool esn(GeneralSettings settings) { return settings.allowPassChange; }
+
+		public static bool esm(GeneralSettings settings) { return settings.blockTimeoutStopping; }
+
+		public static bool esl(GeneralSettings settings) { return settings.deleteToRecycleBin; }
+
+		public static bool esk(GeneralSettings settings) { return settings.allowSiteToSite; }
+
+		public static bool esj(GeneralSettings settings) { return settings.useLocalFileTime; }
+
+		public static bool esi(GeneralSettings settings) { return settings.pasvPortRange; }
+
+		public static ushort esh(GeneralSettings settings) { return settings.pasvPortRangeLower; }
+
+		public static ushort esg(GeneralSettings settings) { return settings.pasvPortRangeUpper; }
+
+		public static bool esf(GeneralSettings settings) { return settings.pasvIPEnabled; }
+
+		/// <summary>The passive IP address announced to clients.</summary>
+		public static fc ese(GeneralSettings settings) { return settings.pasvIP; }
+
+		/// <summary>The characters of a native string.</summary>
+		public static char[] ecx(fc text) { return text.text.ToCharArray(); }
+
 		#endregion
 
 		#region users and groups

@@ -53,10 +53,10 @@ namespace afs
 		
 		public override bool		xHandleSelected				()
 		{
-			// Both general settings and certificates are fetched on selection, since the page's
-			// certificate list comes from the same settings object.
-			mSAFSettings.RetrieveGeneralSettings();
+			// Both general settings and certificates are fetched on selection, the certificates
+			// first, so that the page's certificate list is current when the settings fill it.
             mSAFSettings.RetrieveSSLCerts();
+			mSAFSettings.RetrieveGeneralSettings();
 			return true;
 		}
 	

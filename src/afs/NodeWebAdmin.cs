@@ -74,9 +74,10 @@ namespace afs
 		
         public override bool xHandleSelected()
         {
-            // Every selection requests the web-admin settings and the SSL certificates again.
-            mSAFSettings.RetrieveWASettings();
+            // Every selection requests the SSL certificates and the web-admin settings again, the
+            // certificates first so that their list is current when the settings fill the page.
             mSAFSettings.RetrieveSSLCerts();
+            mSAFSettings.RetrieveWASettings();
             return true;
         }
 		

@@ -10,6 +10,8 @@ namespace afs
 		#region Data
 
 		private System.ComponentModel.Container			components = null;
+		private GeneralSettings							mSettings;
+		private SAFSSLCertList							mSSLCerts;
 		private System.Windows.Forms.TableLayoutPanel	tableLayoutPanelMain;
 		private System.Windows.Forms.GroupBox			groupBoxPorts;
 		private System.Windows.Forms.TableLayoutPanel	tableLayoutPanelPorts;
@@ -72,6 +74,75 @@ namespace afs
 
 		protected override void xEnableOverallEnableControl()
 		{
+		}
+
+		/// <summary>The SSL modes, in the order of their numbers.</summary>
+		protected override void xDoTranslations()
+		{
+			comboBoxSSLMode.Items.Add(mForm.TranslateLiteral("sslmodesslv2v3tls"));
+			comboBoxSSLMode.Items.Add(mForm.TranslateLiteral("sslmodesslv3tls"));
+			comboBoxSSLMode.Items.Add(mForm.TranslateLiteral("sslmodetls"));
+		}
+
+		/// <summary>The certificate box lists the server's certificates as last retrieved.</summary>
+		protected override void xUpdateSettingsToPage()
+		{
+			textBoxPorts.Text = mSettings.ports;
+			textBoxIdleTimeout.Ulong = mSettings.idleTimeout;
+			checkBoxMaxConnections.Checked = mSettings.maxConnectionsEnabled;
+			textBoxMaxConnections.Ulong = mSettings.maxConnections;
+			checkBoxMaxConnectionsPerIP.Checked = mSettings.maxConnectionsPerIPEnabled;
+			textBoxMaxConnectionsPerIP.Ulong = mSettings.maxConnectionsPerIP;
+			checkBoxSSL.Checked = mSettings.ssl;
+			checkBoxSSLDataByDefault.Checked = mSettings.sslDataByDefault;
+			checkBoxSSLExplicit.Checked = mSettings.sslExplicit;
+			checkBoxSSLImplicit.Checked = mSettings.sslImplicit;
+			textBoxSSLPorts.Text = mSettings.sslPorts;
+			comboBoxSSLCertificate.Items.Clear();
+			foreach (SAFSSLCertList.Cert cert in mSSLCerts.certs)
+				comboBoxSSLCertificate.Items.Add(cert.name);
+			comboBoxSSLCertificate.SelectedItem = mSettings.sslCertificate;
+			comboBoxSSLMode.SelectedIndex = (int)mSettings.sslMode;
+		}
+
+		/// <summary>A certificate the list lacks is kept until another is chosen.</summary>
+		protected override void xRetrieveSettingsFromPage()
+		{
+			mSettings.ports = textBoxPorts.Text;
+			mSettings.idleTimeout = textBoxIdleTimeout.Ulong;
+			mSettings.maxConnectionsEnabled = checkBoxMaxConnections.Checked;
+			mSettings.maxConnections = textBoxMaxConnections.Ulong;
+			mSettings.maxConnectionsPerIPEnabled = checkBoxMaxConnectionsPerIP.Checked;
+			mSettings.maxConnectionsPerIP = textBoxMaxConnectionsPerIP.Ulong;
+			mSettings.ssl = checkBoxSSL.Checked;
+			mSettings.sslDataByDefault = checkBoxSSLDataByDefault.Checked;
+			mSettings.sslExplicit = checkBoxSSLExplicit.Checked;
+			mSettings.sslImplicit = checkBoxSSLImplicit.Checked;
+			mSettings.sslPorts = textBoxSSLPorts.Text;
+			if (comboBoxSSLCertificate.SelectedItem != null)
+				mSettings.sslCertificate = (string)comboBoxSSLCertificate.SelectedItem;
+			mSettings.sslMode = (uint)comboBoxSSLMode.SelectedIndex;
+		}
+
+		/// <summary>
+		/// The SSL choices follow the SSL box; the SSL ports serve implicit SSL, and a certificate
+		/// and mode are needed once explicit or implicit SSL is on.
+		/// </summary>
+		protected override void xDoDisablations()
+		{
+			bool ssl = checkBoxSSL.Checked;
+			bool secure = ssl && (checkBoxSSLExplicit.Checked || checkBoxSSLImplicit.Checked);
+			xEnableControl(textBoxMaxConnections, checkBoxMaxConnections.Checked);
+			xEnableControl(textBoxMaxConnectionsPerIP, checkBoxMaxConnectionsPerIP.Checked);
+			xEnableControl(checkBoxSSLDataByDefault, ssl);
+			xEnableControl(checkBoxSSLExplicit, ssl);
+			xEnableControl(checkBoxSSLImplicit, ssl);
+			xEnableControl(labelSSLPorts, ssl && checkBoxSSLImplicit.Checked);
+			xEnableControl(textBoxSSLPorts, ssl && checkBoxSSLImplicit.Checked);
+			xEnableControl(labelSSLCertificate, secure);
+			xEnableControl(comboBoxSSLCertificate, secure);
+			xEnableControl(labelSSLMode, secure);
+			xEnableControl(comboBoxSSLMode, secure);
 		}
 
 		#endregion

@@ -4,6 +4,8 @@ namespace afs
 {
   public partial class PageFTPLimits : PageAFS
     {
+	private GeneralSettings mSettings;
+
 	public PageFTPLimits(FormAFS form, NodeAFS node): base(form,node)
 	  {
         mSettings = form.GetSAFSettings().GetGeneralSettings();
@@ -29,6 +31,34 @@ namespace afs
 	  {
 	    xSetTableFirstColumnWidth(tableLayoutPanelLimits);
 	    xSetTableFirstColumnWidth(tableLayoutPanelSecurity);
+	  }
+
+	protected override void xUpdateSettingsToPage()
+	  {
+	    checkBoxMaxUploadSpeedPerUser.Checked = mSettings.maxUploadSpeedPerUserEnabled;
+	    textBoxMaxUploadSpeedPerUser.Ulong = mSettings.maxUploadSpeedPerUser;
+	    checkBoxMaxDownloadSpeedPerUser.Checked = mSettings.maxDownloadSpeedPerUserEnabled;
+	    textBoxMaxDownloadSpeedPerUser.Ulong = mSettings.maxDownloadSpeedPerUser;
+	    checkBoxBanFileTypes.Checked = mSettings.banFileTypesEnabled;
+	    textBoxBanFileTypes.Text = mSettings.banFileTypes;
+	    checkBoxLimitExeFileTypes.Checked = mSettings.limitExeFileTypesEnabled;
+	    textBoxLimitExeFileTypes.Text = mSettings.limitExeFileTypes;
+	    checkBoxAllowExeParameters.Checked = mSettings.allowExeParameters;
+	    checkBoxAntiHammering.Checked = mSettings.antiHammering;
+	  }
+
+	protected override void xRetrieveSettingsFromPage()
+	  {
+	    mSettings.maxUploadSpeedPerUserEnabled = checkBoxMaxUploadSpeedPerUser.Checked;
+	    mSettings.maxUploadSpeedPerUser = textBoxMaxUploadSpeedPerUser.Ulong;
+	    mSettings.maxDownloadSpeedPerUserEnabled = checkBoxMaxDownloadSpeedPerUser.Checked;
+	    mSettings.maxDownloadSpeedPerUser = textBoxMaxDownloadSpeedPerUser.Ulong;
+	    mSettings.banFileTypesEnabled = checkBoxBanFileTypes.Checked;
+	    mSettings.banFileTypes = textBoxBanFileTypes.Text;
+	    mSettings.limitExeFileTypesEnabled = checkBoxLimitExeFileTypes.Checked;
+	    mSettings.limitExeFileTypes = textBoxLimitExeFileTypes.Text;
+	    mSettings.allowExeParameters = checkBoxAllowExeParameters.Checked;
+	    mSettings.antiHammering = checkBoxAntiHammering.Checked;
 	  }
 
 	/// <summary>

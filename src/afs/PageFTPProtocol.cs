@@ -11,9 +11,27 @@ namespace afs
     public partial class PageFTPProtocol : PageAFS
     {
 
+        private TableLayoutPanel tableLayoutPanelMain;
+        private GroupBox groupBoxProtocol;
+        private TableLayoutPanel tableLayoutPanelProtocol;
+        private CheckBox checkBoxUseLocalFileTime;
+        private CheckBox checkBoxAllowSiteToSite;
+        private CheckBox checkBoxDeleteToRecycleBin;
+        private CheckBox checkBoxBlockTimeoutStopping;
+        private CheckBox checkBoxAllowPassChange;
+        private GroupBox groupBoxPASVMode;
+        private TableLayoutPanel tableLayoutPanelPASVMode;
+        private CheckBox checkBoxPASVIP;
+        private CheckBox checkBoxPASVPortRange;
+        private Label labelPASVPortRangeTo;
+        private GUITextBoxUSHORT textBoxPASVPortRangeLower;
+        private GUITextBoxUSHORT textBoxPASVPortRangeUpper;
+        private TextBox textBoxPASVIP;
+        private System.ComponentModel.Container components;
+        private GeneralSettings mSettings;
+
         /// <summary>
-        /// Builds a settings page bound to the general settings object of the form's settings; the
-        /// checkboxes here are only loaded from it, never written back in this class.
+        /// Builds a settings page bound to the general settings object of the form's settings.
         /// </summary>
         public unsafe PageFTPProtocol(FormAFS form, NodeAFS node)
             : base(form, node)
@@ -84,8 +102,22 @@ namespace afs
             this.checkBoxPASVIP.Checked = Module1.esf(this.mSettings);
             // The settings hold the announced passive address as a native character string, which
             // is copied into a managed string before being shown.
-            string text = new string(Module1.ecx((fc*)Module1.ese(this.mSettings)));
+            string text = new string(Module1.ecx((fc)Module1.ese(this.mSettings)));
             this.textBoxPASVIP.Text = text;
+        }
+
+        protected override void xRetrieveSettingsFromPage()
+        {
+            this.mSettings.allowPassChange = this.checkBoxAllowPassChange.Checked;
+            this.mSettings.blockTimeoutStopping = this.checkBoxBlockTimeoutStopping.Checked;
+            this.mSettings.deleteToRecycleBin = this.checkBoxDeleteToRecycleBin.Checked;
+            this.mSettings.allowSiteToSite = this.checkBoxAllowSiteToSite.Checked;
+            this.mSettings.useLocalFileTime = this.checkBoxUseLocalFileTime.Checked;
+            this.mSettings.pasvPortRange = this.checkBoxPASVPortRange.Checked;
+            this.mSettings.pasvPortRangeLower = this.textBoxPASVPortRangeLower.Ushort;
+            this.mSettings.pasvPortRangeUpper = this.textBoxPASVPortRangeUpper.Ushort;
+            this.mSettings.pasvIPEnabled = this.checkBoxPASVIP.Checked;
+            this.mSettings.pasvIP.text = this.textBoxPASVIP.Text;
         }
 
         protected override void xDoDisablations()

@@ -373,6 +373,36 @@ namespace afs
             this.tableLayoutPanelIPControlButtons.ResumeLayout(false);
             this.ResumeLayout(false);
         }
+
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelMain;
+        private System.Windows.Forms.GroupBox groupBoxIPControl;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelIPControl;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStripIPControl;
+        private System.Windows.Forms.ToolStripMenuItem addToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem editToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem deleteToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem allowallToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem denyallToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem movedownToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem moveupToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem movetopToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem movebottomToolStripMenuItem;
+        private System.Windows.Forms.CheckBox checkBoxIPControl;
+        private System.Windows.Forms.ListBox listBoxIPControl;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelIPControlMoveButtons;
+        private System.Windows.Forms.Button buttonMoveTop;
+        private System.Windows.Forms.Button buttonMoveDown;
+        private System.Windows.Forms.Button buttonMoveUp;
+        private System.Windows.Forms.Button buttonMoveBottom;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelIPControlButtons;
+        private System.Windows.Forms.Button buttonDelete;
+        private System.Windows.Forms.Button buttonEdit;
+        private System.Windows.Forms.Button buttonAdd;
+        private System.Windows.Forms.Button buttonAllowAll;
+        private System.Windows.Forms.Button buttonDenyAll;
+        private System.ComponentModel.Container components;
     }
 #endregion
 }

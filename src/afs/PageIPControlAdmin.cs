@@ -3,6 +3,8 @@ namespace afs
 #region PageIPControlAdmin
     public partial class PageIPControlAdmin : PageAFS
     {
+        private AdminSettings mSettings;
+
 #region Constructor and destructor
         public PageIPControlAdmin(FormAFS form, NodeAFS node)
             : base(form, node)
@@ -49,6 +51,13 @@ namespace afs
         {
             xSetTableFullWidth(tableLayoutPanelIPControlButtons);
             xSetTableFullWidth(tableLayoutPanelIPControlMoveButtons);
+        }
+        protected override void xUpdateSettingsToPage()
+        {
+            checkBoxIPControl.Checked = mSettings.ipControlEnabled;
+            listBoxIPControl.Items.Clear();
+            for (uint i = 0; i < mSettings.size_ip(); ++i)
+                listBoxIPControl.Items.Add(mSettings.at_ip(i).ToString());
         }
         protected override void xRetrieveSettingsFromPage()
         {
@@ -196,6 +205,16 @@ namespace afs
                 listBoxIPControl.SelectedIndex = (int)index;
                 listBoxIPControl.Focus();
             }
+        }
+        private void buttonAllowAll_Click(object sender, System.EventArgs e)
+        {
+            mSettings.push_back_ip(NetIPControlEntry.All(true));
+            RetrieveThenUpdatePage();
+        }
+        private void buttonDenyAll_Click(object sender, System.EventArgs e)
+        {
+            mSettings.push_back_ip(NetIPControlEntry.All(false));
+            RetrieveThenUpdatePage();
         }
         private void listBoxIPControl_DoubleClick(object sender, System.EventArgs e)
         {

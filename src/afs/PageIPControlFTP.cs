@@ -42,6 +42,37 @@ namespace afs
             }
         }
 
+        private System.Windows.Forms.CheckBox checkBoxIPControl;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelMain;
+        private System.Windows.Forms.GroupBox groupBoxIPControl;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelIPControl;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStripIPControl;
+        private System.Windows.Forms.ToolStripMenuItem addToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem editToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem deleteToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem allowallToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem denyallToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem movedownToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem moveupToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem movetopToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem movebottomToolStripMenuItem;
+        private System.Windows.Forms.ListBox listBoxIPControl;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelIPControlMoveButtons;
+        private System.Windows.Forms.Button buttonMoveTop;
+        private System.Windows.Forms.Button buttonMoveDown;
+        private System.Windows.Forms.Button buttonMoveUp;
+        private System.Windows.Forms.Button buttonMoveBottom;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelIPControlButtons;
+        private System.Windows.Forms.Button buttonDelete;
+        private System.Windows.Forms.Button buttonEdit;
+        private System.Windows.Forms.Button buttonAdd;
+        private System.Windows.Forms.Button buttonAllowAll;
+        private System.Windows.Forms.Button buttonDenyAll;
+        private System.ComponentModel.Container components;
+        private GeneralSettings mSettings;
+
         private void DisposeComponents()
         {
             System.ComponentModel.IContainer container = components;
@@ -53,6 +84,14 @@ namespace afs
         {
             xSetTableFullWidth(tableLayoutPanelIPControlButtons);
             xSetTableFullWidth(tableLayoutPanelIPControlMoveButtons);
+        }
+
+        protected override void xUpdateSettingsToPage()
+        {
+            checkBoxIPControl.Checked = mSettings.m_valid_ip_control;
+            listBoxIPControl.Items.Clear();
+            for (UInt32 i = 0; i < mSettings.m_auth_map.Count; i++)
+                listBoxIPControl.Items.Add(mSettings.m_auth_map[i].ToString());
         }
 
         protected override void xRetrieveSettingsFromPage()
@@ -220,6 +259,18 @@ namespace afs
                 listBoxIPControl.Focus();
             }
         }
+        private void buttonAllowAll_Click(object _sender, EventArgs _args)
+        {
+            mSettings.m_auth_map.Add(NetIPControlEntry.All(true));
+            RetrieveThenUpdatePage();
+        }
+
+        private void buttonDenyAll_Click(object _sender, EventArgs _args)
+        {
+            mSettings.m_auth_map.Add(NetIPControlEntry.All(false));
+            RetrieveThenUpdatePage();
+        }
+
         private void listBoxIPControl_DoubleClick(object _sender, EventArgs _e)
         {
             buttonEdit_Click(_sender, _e);

@@ -5,6 +5,8 @@ namespace afs
 {
     public partial class PageIPControlWebAdmin : PageAFS
     {
+        private WASettings mSettings;
+
         public PageIPControlWebAdmin(FormAFS form, NodeAFS node)
             : base(form, node)
         {
@@ -458,6 +460,15 @@ namespace afs
             xSetTableFullWidth(tableLayoutPanelIPControlMoveButtons);
         }
 
+        protected override void xUpdateSettingsToPage()
+        {
+            checkBoxIPControl.Checked = mSettings.ipControlEnabled;
+            listBoxIPControl.Items.Clear();
+            NetIPControlEntries entries = cWASettings.GetIPControlIPControlEntries(mSettings);
+            for (uint i = 0; i < cWASettings.GetIPControlEntryCount(entries); ++i)
+                listBoxIPControl.Items.Add(cWASettings.GetIPControlEntry(entries, i).ToString());
+        }
+
         protected override void xRetrieveSettingsFromPage()
         {
             // Only the enabled flag is read back from the page. Entry changes are written straight
@@ -585,6 +596,18 @@ namespace afs
                 listBoxIPControl.SelectedIndex = (int)index;
                 listBoxIPControl.Focus();
             }
+        }
+
+        private void buttonAllowAll_Click(object sender, EventArgs e)
+        {
+            cWASettings.AddIPControlEntry(cWASettings.GetIPControlIPControlEntries(mSettings), NetIPControlEntry.All(true));
+            RetrieveThenUpdatePage();
+        }
+
+        private void buttonDenyAll_Click(object sender, EventArgs e)
+        {
+            cWASettings.AddIPControlEntry(cWASettings.GetIPControlIPControlEntries(mSettings), NetIPControlEntry.All(false));
+            RetrieveThenUpdatePage();
         }
 
         private void listBoxIPControl_DoubleClick(object sender, EventArgs e)

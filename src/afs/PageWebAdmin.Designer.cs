@@ -311,5 +311,24 @@ namespace afs
         }
 
         #endregion
+
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelMain;
+        private System.Windows.Forms.CheckBox checkBoxWebAdmin;
+        private System.Windows.Forms.GroupBox groupBoxPorts;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelPorts;
+        private System.Windows.Forms.Label labelPorts;
+        private System.Windows.Forms.TextBox textBoxPorts;
+        private System.Windows.Forms.GroupBox groupBoxSSL;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelSSL;
+        private System.Windows.Forms.ComboBox comboBoxSSLCertificate;
+        private System.Windows.Forms.CheckBox checkBoxSSL;
+        private System.Windows.Forms.Label labelSSLPorts;
+        private System.Windows.Forms.TextBox textBoxSSLPorts;
+        private System.Windows.Forms.Label labelSSLCertificate;
+        private System.Windows.Forms.GroupBox groupBoxLimitToFolder;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelLimitToFolder;
+        private System.Windows.Forms.CheckBox checkBoxLimitToFolder;
+        private System.Windows.Forms.TextBox textBoxLimitToFolder;
+        private System.Windows.Forms.Button buttonBrowse;
     }
 }

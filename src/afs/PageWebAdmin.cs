@@ -5,6 +5,9 @@ namespace afs
 {
     public partial class PageWebAdmin : PageAFS
     {
+        private WASettings mSettings;
+        private SAFSSLCertList mSSLCerts;
+
         public PageWebAdmin(FormAFS form, NodeAFS node)
             : base(form, node)
         {
@@ -35,6 +38,51 @@ namespace afs
             checkBoxWebAdmin.Enabled = true;
         }
 
+        /// <summary>
+        /// The certificate box lists the server's certificates as last retrieved.
+        /// </summary>
+        protected override void xUpdateSettingsToPage()
+        {
+            checkBoxWebAdmin.Checked = mSettings.enabled;
+            textBoxPorts.Text = mSettings.ports;
+            checkBoxSSL.Checked = mSettings.ssl;
+            textBoxSSLPorts.Text = mSettings.sslPorts;
+            comboBoxSSLCertificate.Items.Clear();
+            foreach (SAFSSLCertList.Cert cert in mSSLCerts.certs)
+                comboBoxSSLCertificate.Items.Add(cert.name);
+            comboBoxSSLCertificate.SelectedItem = mSettings.sslCertificate;
+            checkBoxLimitToFolder.Checked = mSettings.limitToFolder;
+            textBoxLimitToFolder.Text = mSettings.limitToFolderPath;
+        }
+
+        /// <summary>
+        /// A certificate the list lacks is kept until another is chosen.
+        /// </summary>
+        protected override void xRetrieveSettingsFromPage()
+        {
+            mSettings.enabled = checkBoxWebAdmin.Checked;
+            mSettings.ports = textBoxPorts.Text;
+            mSettings.ssl = checkBoxSSL.Checked;
+            mSettings.sslPorts = textBoxSSLPorts.Text;
+            if (comboBoxSSLCertificate.SelectedItem != null)
+                mSettings.sslCertificate = (string)comboBoxSSLCertificate.SelectedItem;
+            mSettings.limitToFolder = checkBoxLimitToFolder.Checked;
+            mSettings.limitToFolderPath = textBoxLimitToFolder.Text;
+        }
+
+        /// <summary>
+        /// The SSL ports and certificate follow the SSL box, the folder and Browse the limit box.
+        /// </summary>
+        protected override void xDoDisablations()
+        {
+            xEnableControl(labelSSLPorts, checkBoxSSL.Checked);
+            xEnableControl(textBoxSSLPorts, checkBoxSSL.Checked);
+            xEnableControl(labelSSLCertificate, checkBoxSSL.Checked);
+            xEnableControl(comboBoxSSLCertificate, checkBoxSSL.Checked);
+            xEnableControl(textBoxLimitToFolder, checkBoxLimitToFolder.Checked);
+            xEnableControl(buttonBrowse, checkBoxLimitToFolder.Checked);
+        }
+
         #region Control event handlers
 
         /// <summary>
@@ -43,6 +91,10 @@ namespace afs
         private void checkBoxWebAdmin_CheckedChanged(object sender, EventArgs e)
         {
             CheckOrRadioItemChanged();
+            // The switch turns the node's other pages on or off too.
+            foreach (cclib.GUIPage page in mNode.Pages)
+                if (page != this)
+                    page.xApplyDisablations();
         }
         private void checkBoxSSL_CheckedChanged(object sender, EventArgs e)
         {
@@ -51,6 +103,18 @@ namespace afs
         private void checkBoxLimitToFolder_CheckedChanged(object sender, EventArgs e)
         {
             CheckOrRadioItemChanged();
+        }
+
+        /// <summary>
+        /// Picks the folder from the server's folders.
+        /// </summary>
+        private void buttonBrowse_Click(object sender, EventArgs e)
+        {
+            using (FormDirView form = new FormDirView(mForm, mNode, textBoxLimitToFolder.Text))
+            {
+                if (form.ShowDialog() == DialogResult.OK)
+                    textBoxLimitToFolder.Text = form.Path;
+            }
         }
 
         #endregion

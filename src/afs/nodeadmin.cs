@@ -1,5 +1,4 @@
 using cclib;
-using SAFClientMainGUI;
 using System.Drawing.Imaging;
 
 namespace afs
@@ -34,8 +33,8 @@ namespace afs
                 // failures leave the shown values unchanged.
                 if (action == SAFClientMainGUI.SAFACTION.RETRADMIN)
                 {
-                    UpdateSettingsToPages();
                     mPageAdmin.UpdateAutoLoadTrayIcon();
+                    UpdateSettingsToPages();
                 }
             }
         }

@@ -5,6 +5,7 @@ namespace afs
 {
     public partial class PageAdmin : PageAFS
     {
+        private AdminSettings mSettings;
         private bool mAutoLoadTrayIcon;
 
         public PageAdmin(FormAFS form, NodeAFS node) :
@@ -42,6 +43,34 @@ namespace afs
             xSetTableFirstColumnWidth(tableLayoutPanelAdminLogin);
             xSetTableFirstColumnWidth(tableLayoutPanelSettingsAutoReload);
             xSetTableFirstColumnWidth(tableLayoutPanelAutoDelete);
+        }
+
+        protected override void xUpdateSettingsToPage()
+        {
+            textBoxPorts.Text = mSettings.ports;
+            textBoxAdminUser.Text = mSettings.adminUser;
+            textBoxAdminPassword.Text = mSettings.adminPassword;
+            textBoxSettingsAutoReloadInterval.Ulong = mSettings.settingsAutoReloadInterval;
+            checkBoxAutoDeleteMon.Checked = mSettings.autoDeleteMon;
+            textBoxAutoDeleteMon.Ulong = mSettings.autoDeleteMonDays;
+            checkBoxAutoDeleteLogs.Checked = mSettings.autoDeleteLogs;
+            textBoxAutoDeleteLogs.Ulong = mSettings.autoDeleteLogsDays;
+            checkBoxAutoActivate.Checked = mSettings.autoActivate;
+            checkBoxAutoLoadTrayIcon.Checked = mAutoLoadTrayIcon;
+        }
+
+        protected override void xRetrieveSettingsFromPage()
+        {
+            mSettings.ports = textBoxPorts.Text;
+            mSettings.adminUser = textBoxAdminUser.Text;
+            mSettings.adminPassword = textBoxAdminPassword.Text;
+            mSettings.settingsAutoReloadInterval = textBoxSettingsAutoReloadInterval.Ulong;
+            mSettings.autoDeleteMon = checkBoxAutoDeleteMon.Checked;
+            mSettings.autoDeleteMonDays = textBoxAutoDeleteMon.Ulong;
+            mSettings.autoDeleteLogs = checkBoxAutoDeleteLogs.Checked;
+            mSettings.autoDeleteLogsDays = textBoxAutoDeleteLogs.Ulong;
+            mSettings.autoActivate = checkBoxAutoActivate.Checked;
+            mAutoLoadTrayIcon = checkBoxAutoLoadTrayIcon.Checked;
         }
 
         protected override void xDoDisablations()
