@@ -16,7 +16,9 @@ namespace afs
 
 		private bool mUser;
 
-		private unsafe AccountDetail* mSettings;
+		private unsafe AccountDetail mSettings;
+
+		private System.ComponentModel.Container components;
 
 		public unsafe FormAccountDetail(FormAFS form, NodeAFS node, CREATETYPE createType, [MarshalAs(UnmanagedType.U1)] bool user)
 			: base(form, node)

@@ -6,12 +6,34 @@ using afs;
 
 namespace afs {
     public partial class FormVirtualFolder : GUIFormPopup {
-        public  unsafe VirtualFolder* GetFolder() { return mFolder; }
-		public unsafe void SetFolder(VirtualFolder* folder) {
+        private FormAFS mForm;
+        private NodeAFS mNode;
+        private AccountDetail mSettings;
+        private bool mUser;
+        private VirtualFolder mFolder;
+        private cclib.String mOriginalName;
+
+        /// <summary>
+        /// A dialog for one virtual folder of <paramref name="settings"/>, the account whose other
+        /// folders its name must differ from; it starts empty until SetFolder.
+        /// </summary>
+        public FormVirtualFolder(FormAFS form, NodeAFS node, AccountDetail settings, bool user)
+            : base(form, node) {
+            mForm = form;
+            mNode = node;
+            mSettings = settings;
+            mUser = user;
+            mFolder = new VirtualFolder();
+            mOriginalName = new cclib.String();
+            InitializeComponent();
+        }
+
+        public  unsafe VirtualFolder GetFolder() { return mFolder; }
+		public unsafe void SetFolder(VirtualFolder folder) {
             {
-			   *mFolder = *folder;
+			   Module1.xCopy(mFolder, folder);
 			   // Keeps the name as it was before editing.
-			   mOriginalName = new cclib.String(folder->GetName());
+			   mOriginalName = new cclib.String(folder.GetName());
             }
 			Text = "virtualfolderedit";
 		}
@@ -25,24 +47,41 @@ namespace afs {
 
             }
 
-			string sname = new string(mFolder->GetName().c_str());
+			string sname = new string(mFolder.GetName().c_str());
 			textBoxName.Text = sname;
-			string spath = new string(mFolder->GetPath().c_str());
+			string spath = new string(mFolder.GetPath().c_str());
 			textBoxPath.Text = spath;
-			checkBoxMaxSize.Checked = mFolder->IsMaxSize();
+			checkBoxMaxSize.Checked = mFolder.IsMaxSize();
 			// The limit is loaded even when unchecked, so it survives being ticked again.
-			textBoxMaxSize.Ulong = mFolder->GetMaxSize();
-			checkBoxVisible.Checked = mFolder->IsVisible();
-			checkBoxCounts.Checked = mFolder->CountsTowardsMax();
-			checkBoxIgnoreCredits.Checked = mFolder->IgnoreCreditRestrictions();
+			textBoxMaxSize.Ulong = mFolder.GetMaxSize();
+			checkBoxVisible.Checked = mFolder.IsVisible();
+			checkBoxCounts.Checked = mFolder.CountsTowardsMax();
+			checkBoxIgnoreCredits.Checked = mFolder.IgnoreCreditRestrictions();
 
-			checkBoxFolderView.Checked = mFolder->GetAR().CanView();
-			checkBoxFolderCreate.Checked = mFolder->GetAR().CanCreateFolder();
-			checkBoxFolderModify.Checked = mFolder->GetAR().CanModifyFolder();
-			checkBoxFileRead.Checked = mFolder->GetAR().CanReadFile();
-			checkBoxFileWrite.Checked = mFolder->GetAR().CanWriteFile();
-			checkBoxFileAppend.Checked = mFolder->GetAR().CanAppendFile();
-			checkBoxFileDelete.Checked = mFolder->GetAR().CanDeleteFile();
+			checkBoxFolderView.Checked = mFolder.GetAR().CanView();
+			checkBoxFolderCreate.Checked = mFolder.GetAR().CanCreateFolder();
+			checkBoxFolderModify.Checked = mFolder.GetAR().CanModifyFolder();
+			checkBoxFileRead.Checked = mFolder.GetAR().CanReadFile();
+			checkBoxFileWrite.Checked = mFolder.GetAR().CanWriteFile();
+			checkBoxFileAppend.Checked = mFolder.GetAR().CanAppendFile();
+			checkBoxFileDelete.Checked = mFolder.GetAR().CanDeleteFile();
+		}
+		protected override void xRetrieveSettingsFromPage() {
+			mFolder.name = textBoxName.Text;
+			mFolder.path = textBoxPath.Text;
+			mFolder.maxSizeEnabled = checkBoxMaxSize.Checked;
+			mFolder.maxSize = textBoxMaxSize.Ulong;
+			mFolder.visible = checkBoxVisible.Checked;
+			mFolder.countsTowardsMax = checkBoxCounts.Checked;
+			mFolder.ignoreCreditRestrictions = checkBoxIgnoreCredits.Checked;
+
+			Module1.eiy(mFolder.GetAR(), checkBoxFolderView.Checked);
+			Module1.eix(mFolder.GetAR(), checkBoxFolderCreate.Checked);
+			Module1.eiw(mFolder.GetAR(), checkBoxFolderModify.Checked);
+			Module1.eiv(mFolder.GetAR(), checkBoxFileRead.Checked);
+			Module1.eiu(mFolder.GetAR(), checkBoxFileWrite.Checked);
+			Module1.eit(mFolder.GetAR(), checkBoxFileAppend.Checked);
+			Module1.eis(mFolder.GetAR(), checkBoxFileDelete.Checked);
 		}
 		protected override void xDoDisablations() {
 			// The size limit can be typed only while its checkbox is ticked, and append only while
@@ -57,6 +96,31 @@ namespace afs {
 
         private void checkBoxFileWrite_CheckedChanged(object sender, EventArgs e) {
             CheckOrRadioItemChanged();
+        }
+
+        /// <summary>
+        /// A name that another virtual folder of the account already has is refused and the
+        /// dialog stays open.
+        /// </summary>
+        private void buttonOK_Click(object sender, EventArgs e) {
+            RetrieveSettingsFromPage();
+            for (uint i = 0; i < Module1.elm(mSettings); i++) {
+                string name = new string(Module1.ecx(Module1.eju(Module1.ell(mSettings, i))));
+                if (string.Equals(name, mFolder.name, StringComparison.OrdinalIgnoreCase)
+                    && !string.Equals(name, mOriginalName.ToString(), StringComparison.OrdinalIgnoreCase)) {
+                    MessageBox.Show(this, mForm.TranslateLiteralNoShortcutKeys("virtualfolderexists"), Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    textBoxName.Focus();
+                    return;
+                }
+            }
+            DialogResult = DialogResult.OK; Close();
+        }
+
+        private void buttonBrowse_Click(object sender, EventArgs e) {
+            using (FormDirView form = new FormDirView(mForm, mNode, textBoxPath.Text)) {
+                if (form.ShowDialog(this) == DialogResult.OK)
+                    textBoxPath.Text = form.Path;
+            }
         }
 
         private void buttonCancel_Click(object sender, EventArgs e) {
@@ -461,6 +525,37 @@ namespace afs {
       this.ResumeLayout(false);
 
 		}
+
+        /// <summary>The folder is an ordinary object: nothing to release.</summary>
+        private void Destruct() {
+        }
+
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelMain;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelButtons;
+        private System.Windows.Forms.Button buttonOK;
+        private System.Windows.Forms.Button buttonCancel;
+        private System.Windows.Forms.Button buttonHelp;
+        private System.Windows.Forms.GroupBox groupBoxVirtualFolder;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelVirtualFolder;
+        private System.Windows.Forms.CheckBox checkBoxIgnoreCredits;
+        private System.Windows.Forms.CheckBox checkBoxCounts;
+        private System.Windows.Forms.CheckBox checkBoxVisible;
+        private cclib.GUITextBoxULONG textBoxMaxSize;
+        private System.Windows.Forms.Label labelPath;
+        private System.Windows.Forms.Label labelName;
+        private System.Windows.Forms.TextBox textBoxName;
+        private System.Windows.Forms.TextBox textBoxPath;
+        private System.Windows.Forms.Button buttonBrowse;
+        private System.Windows.Forms.CheckBox checkBoxMaxSize;
+        private System.Windows.Forms.GroupBox groupBoxAccessRights;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelAccessRights;
+        private System.Windows.Forms.CheckBox checkBoxFileDelete;
+        private System.Windows.Forms.CheckBox checkBoxFileAppend;
+        private System.Windows.Forms.CheckBox checkBoxFileWrite;
+        private System.Windows.Forms.CheckBox checkBoxFileRead;
+        private System.Windows.Forms.CheckBox checkBoxFolderModify;
+        private System.Windows.Forms.CheckBox checkBoxFolderCreate;
+        private System.Windows.Forms.CheckBox checkBoxFolderView;
 
         protected unsafe override void Dispose(bool disposing) {
             if (disposing) {

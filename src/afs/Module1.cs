@@ -47,6 +47,62 @@ namespace afs
 
 		#region users and groups
 
+		/// <summary>The characters of a native string (the settings area writes this one too: keep one at the merge).</summary>
+		public static char[] ecx(fc text) { return text.text.ToCharArray(); }
+
+		/// <summary>The account's access rights.</summary>
+		public static AccessRights elb(AccountDetail account) { return account.accessRights; }
+
+		public static bool ejn(AccessRights rights) { return rights.CanView(); }
+
+		public static bool ejl(AccessRights rights) { return rights.CanCreateFolder(); }
+
+		public static bool ejk(AccessRights rights) { return rights.CanModifyFolder(); }
+
+		public static bool ejj(AccessRights rights) { return rights.CanReadFile(); }
+
+		public static bool eji(AccessRights rights) { return rights.CanWriteFile(); }
+
+		public static bool ejh(AccessRights rights) { return rights.CanAppendFile(); }
+
+		public static bool ejg(AccessRights rights) { return rights.CanDeleteFile(); }
+
+		public static void eiy(AccessRights rights, bool allow) { rights.folderView = allow; }
+
+		public static void eix(AccessRights rights, bool allow) { rights.folderCreate = allow; }
+
+		public static void eiw(AccessRights rights, bool allow) { rights.folderModify = allow; }
+
+		public static void eiv(AccessRights rights, bool allow) { rights.fileRead = allow; }
+
+		public static void eiu(AccessRights rights, bool allow) { rights.fileWrite = allow; }
+
+		public static void eit(AccessRights rights, bool allow) { rights.fileAppend = allow; }
+
+		public static void eis(AccessRights rights, bool allow) { rights.fileDelete = allow; }
+
+		public static bool elq(AccountDetail account) { return account.rootFolderEnabled; }
+
+		public static fc elp(AccountDetail account) { return new fc(account.rootFolder); }
+
+		public static bool elo(AccountDetail account) { return account.startInFolderEnabled; }
+
+		public static fc eln(AccountDetail account) { return new fc(account.startInFolder); }
+
+		/// <summary>The number of the account's virtual folders.</summary>
+		public static uint elm(AccountDetail account) { return (uint)account.virtualFolders.Count; }
+
+		public static VirtualFolder ell(AccountDetail account, uint index) { return account.virtualFolders[(int)index]; }
+
+		public static void elg(AccountDetail account, VirtualFolder folder) { account.virtualFolders.Add(folder); }
+
+		public static void elf(AccountDetail account, uint index, VirtualFolder folder) { account.virtualFolders[(int)index] = folder; }
+
+		public static void ele(AccountDetail account, uint index) { account.virtualFolders.RemoveAt((int)index); }
+
+		/// <summary>The virtual folder's name.</summary>
+		public static fc eju(VirtualFolder folder) { return new fc(folder.name); }
+
 		#endregion
 
 		#region messages, SSL certificates, licence

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 namespace afs {
 	partial class NodeGroups : NodeAFS {
+		private PageAccountDetailList mPageGroups;
 		public NodeGroups(FormAFS form)
 			: base(form, "groups", "settings_groups_selected", "settings_groups_none", "settings_groups_hover") {
 			// The false flag makes the shared account page work on groups rather than users.
@@ -37,6 +38,27 @@ namespace afs {
 		public override void xResetSettings() {
 		}
 		public override void xRestoreOriginalSettings() {
+		}
+		/// <summary>
+		/// A retrieved page of names fills the list, a retrieved group opens the dialog that asked
+		/// for it, and a saved or deleted group reloads the page shown.
+		/// </summary>
+		public override void HandleSAFResult(SAFClientMainGUI.SAFACTION action, bool success) {
+			if (!success) {
+				return;
+			}
+			switch (action) {
+				case SAFClientMainGUI.SAFACTION.RETRGROUPS:
+					mPageGroups.UpdateSettingsToPage();
+					break;
+				case SAFClientMainGUI.SAFACTION.RETRGROUP:
+					mPageGroups.HandleCreateCopyEdit();
+					break;
+				case SAFClientMainGUI.SAFACTION.COMMITGROUP:
+				case SAFClientMainGUI.SAFACTION.DELETEGROUP:
+					mSAFSettings.RetrieveGroups(SAFSettings.GetPage(mSAFSettings.GetGroups()));
+					break;
+			}
 		}
 		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
 			if (A_0) {

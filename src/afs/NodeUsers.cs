@@ -5,6 +5,8 @@ namespace afs
 {
 	internal partial class NodeUsers : NodeAFS
 	{
+		private PageAccountDetailList mPageUsers;
+
         /// <summary>
         /// Node for the user-account list. The last three strings name its selected, none and hover
         /// states.
@@ -69,10 +71,8 @@ namespace afs
 		
         public override bool xHandleSelected()
         {
-            // At least one user is always requested: a count of 5 asks for 5, and a count of 0
-            // asks for 1.
-            if (SAFNative.GetUserCount(mSAFSettings.GetUsers()) > 0)
-                mSAFSettings.RetrieveUsers(SAFNative.GetUserCount(mSAFSettings.GetUsers()));
+            if (SAFSettings.GetPage(mSAFSettings.GetUsers()) > 0)
+                mSAFSettings.RetrieveUsers(SAFSettings.GetPage(mSAFSettings.GetUsers()));
             else
                 mSAFSettings.RetrieveUsers(1);
             mSAFSettings.RetrieveGroupsAll();
@@ -97,6 +97,29 @@ namespace afs
         public override void xRestoreOriginalSettings()
         {
 
+        }
+
+        /// <summary>
+        /// A retrieved page of names fills the list, a retrieved user opens the dialog that asked
+        /// for it, and a saved or deleted user reloads the page shown.
+        /// </summary>
+        public override void HandleSAFResult(SAFClientMainGUI.SAFACTION action, bool success)
+        {
+            if (!success)
+                return;
+            switch (action)
+            {
+                case SAFClientMainGUI.SAFACTION.RETRUSERS:
+                    mPageUsers.UpdateSettingsToPage();
+                    break;
+                case SAFClientMainGUI.SAFACTION.RETRUSER:
+                    mPageUsers.HandleCreateCopyEdit();
+                    break;
+                case SAFClientMainGUI.SAFACTION.COMMITUSER:
+                case SAFClientMainGUI.SAFACTION.DELETEUSER:
+                    mSAFSettings.RetrieveUsers(SAFSettings.GetPage(mSAFSettings.GetUsers()));
+                    break;
+            }
         }
     }
 }

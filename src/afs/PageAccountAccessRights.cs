@@ -12,12 +12,25 @@ namespace afs
 
 	public partial class PageAccountAccessRights : PageAFS
 	{
+		private AccountDetail mSettings;
+		private Container components;
+		private TableLayoutPanel tableLayoutPanelMain;
+		private GroupBox groupBoxAccessRights;
+		private TableLayoutPanel tableLayoutPanelAccessRights;
+		private CheckBox checkBoxFileDelete;
+		private CheckBox checkBoxFileAppend;
+		private CheckBox checkBoxFileWrite;
+		private CheckBox checkBoxFileRead;
+		private CheckBox checkBoxFolderModify;
+		private CheckBox checkBoxFolderCreate;
+		private CheckBox checkBoxFolderView;
+
 		public unsafe PageAccountAccessRights(FormAFS form, NodeAFS node, [MarshalAs(UnmanagedType.U1)] bool user)
 			: base(form, node)
 		{
 			// One page serves both account kinds; the flag picks which record is edited, and only
 			// the group title differs.
-			AccountDetail* detail = user ? form.GetSAFSettings().GetUser() : form.GetSAFSettings().GetGroup();
+			AccountDetail detail = user ? form.GetSAFSettings().GetUser() : form.GetSAFSettings().GetGroup();
 			this.mSettings = detail;
 			try
 			{

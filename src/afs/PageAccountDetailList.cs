@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
@@ -8,6 +9,37 @@ using System.Windows.Forms;
 namespace afs
 {
 	public unsafe partial class PageAccountDetailList : PageAFS {
+		/// <summary>What the account dialog is opened for.</summary>
+		public enum CREATETYPE {
+			CREATE,
+			COPY,
+			EDIT
+		}
+		private SAFAccountPage mSettings;
+		private bool mUser;
+		private CREATETYPE mCreateType;
+		private uint mLastDisplayedPage;
+		private System.ComponentModel.IContainer components;
+		private System.Windows.Forms.TableLayoutPanel tableLayoutPanelMain;
+		private System.Windows.Forms.GroupBox groupBoxUsersGroups;
+		private System.Windows.Forms.TableLayoutPanel tableLayoutUsersGroups;
+		private System.Windows.Forms.ListBox listBoxUsersGroups;
+		private System.Windows.Forms.ContextMenuStrip contextMenuStripUsersGroups;
+		private System.Windows.Forms.ToolStripMenuItem addToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem copyToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem editToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem deleteToolStripMenuItem;
+		private System.Windows.Forms.TableLayoutPanel tableLayoutPanelUsersGroupsButtons;
+		private System.Windows.Forms.Button buttonDelete;
+		private System.Windows.Forms.Button buttonEdit;
+		private System.Windows.Forms.Button buttonAdd;
+		private System.Windows.Forms.Button buttonCopy;
+		private System.Windows.Forms.TableLayoutPanel tableLayoutPanelPages;
+		private System.Windows.Forms.LinkLabel linkLabelPageLast;
+		private System.Windows.Forms.LinkLabel linkLabelPageNext;
+		private System.Windows.Forms.LinkLabel linkLabelPagePrevious;
+		private System.Windows.Forms.LinkLabel linkLabelPageFirst;
+		private System.Windows.Forms.Label labelPage;
 		public PageAccountDetailList(FormAFS form, NodeAFS node, bool user)
 			: base(form, node) {
 			// The page binds to the users or the groups settings once, and all later paging reads
@@ -100,6 +132,32 @@ namespace afs
 			linkLabelPageNext.Text = linkLabelPageNext.Text + " >";
 			linkLabelPageLast.Text = linkLabelPageLast.Text + " >>";
 		}
+		protected override void xUpdateSettingsToPage() {
+			// The selection is kept only while the same page is shown again.
+			List<string> selected = new List<string>();
+			if (SAFSettings.GetPage(mSettings) == mLastDisplayedPage) {
+				foreach (object name in listBoxUsersGroups.SelectedItems) {
+					selected.Add(name.ToString());
+				}
+			}
+			listBoxUsersGroups.BeginUpdate();
+			listBoxUsersGroups.Items.Clear();
+			foreach (string name in mSettings.names) {
+				listBoxUsersGroups.Items.Add(name);
+			}
+			foreach (string name in selected) {
+				if (listBoxUsersGroups.Items.Contains(name)) {
+					listBoxUsersGroups.SelectedItems.Add(name);
+				}
+			}
+			listBoxUsersGroups.EndUpdate();
+			mLastDisplayedPage = SAFSettings.GetPage(mSettings);
+			labelPage.Text = SAFSettings.GetPages(mSettings) == 0 ? "" : string.Format(mForm.TranslateLiteral("pagexofy"), SAFSettings.GetPage(mSettings), SAFSettings.GetPages(mSettings));
+			linkLabelPageFirst.Links[0].Enabled = SAFSettings.GetPage(mSettings) > 1;
+			linkLabelPagePrevious.Links[0].Enabled = SAFSettings.GetPage(mSettings) > 1;
+			linkLabelPageNext.Links[0].Enabled = SAFSettings.GetPage(mSettings) < SAFSettings.GetPages(mSettings);
+			linkLabelPageLast.Links[0].Enabled = SAFSettings.GetPage(mSettings) < SAFSettings.GetPages(mSettings);
+		}
 		protected override void xRetrieveSettingsFromPage() {
 		}
 		protected override void xDoDisablations() {
@@ -142,6 +200,45 @@ namespace afs
 				mSAFSettings.ResetGroup();
 			}
 			HandleCreateCopyEdit();
+		}
+		private void buttonCopy_Click(object sender, EventArgs e) {
+			xRetrieveSelected(CREATETYPE.COPY);
+		}
+		private void buttonEdit_Click(object sender, EventArgs e) {
+			xRetrieveSelected(CREATETYPE.EDIT);
+		}
+		/// <summary>
+		/// Asks the server for the first selected account; the node opens the dialog through
+		/// HandleCreateCopyEdit when it arrives.
+		/// </summary>
+		private void xRetrieveSelected(CREATETYPE createType) {
+			if (listBoxUsersGroups.SelectedIndex == -1) {
+				return;
+			}
+			mCreateType = createType;
+			cclib.String name = new cclib.String(listBoxUsersGroups.SelectedItem.ToString());
+			if (mUser) {
+				mSAFSettings.RetrieveUser(name);
+			}
+			else {
+				mSAFSettings.RetrieveGroup(name);
+			}
+		}
+		private void buttonDelete_Click(object sender, EventArgs e) {
+			if (listBoxUsersGroups.SelectedIndex == -1) {
+				return;
+			}
+			if (MessageBox.Show(this, mForm.TranslateLiteralNoShortcutKeys(mUser ? "deleteusersmessage" : "deletegroupsmessage"), mForm.TranslateLiteralNoShortcutKeys(mUser ? "deleteusers" : "deletegroups"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) {
+				return;
+			}
+			foreach (object name in listBoxUsersGroups.SelectedItems) {
+				if (mUser) {
+					mSAFSettings.DeleteUser(new cclib.String(name.ToString()));
+				}
+				else {
+					mSAFSettings.DeleteGroup(new cclib.String(name.ToString()));
+				}
+			}
 		}
 		private void listBoxUsersGroups_DoubleClick(object sender, EventArgs e) {
 			buttonEdit_Click(sender,e);
@@ -386,7 +483,7 @@ namespace afs
 			// linkLabelPageLast
 			// 
 			this.linkLabelPageLast.AutoSize = true;
-			this.linkLabelPageLast.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.linkLabelPageLast.Anchor = System.Windows.Forms.AnchorStyles.Right;
 			this.linkLabelPageLast.Location = new System.Drawing.Point(499, 0);
 			this.linkLabelPageLast.Name = "linkLabelPageLast";
 			this.linkLabelPageLast.Size = new System.Drawing.Size(64, 19);
@@ -399,7 +496,7 @@ namespace afs
 			// linkLabelPageNext
 			// 
 			this.linkLabelPageNext.AutoSize = true;
-			this.linkLabelPageNext.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.linkLabelPageNext.Anchor = System.Windows.Forms.AnchorStyles.Right;
 			this.linkLabelPageNext.Location = new System.Drawing.Point(399, 0);
 			this.linkLabelPageNext.Name = "linkLabelPageNext";
 			this.linkLabelPageNext.Size = new System.Drawing.Size(94, 19);

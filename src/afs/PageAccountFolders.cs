@@ -4,13 +4,17 @@ namespace afs
 {
     public partial class PageAccountFolders : PageAFS
     {
+        private Form mFormPopup;
+        private AccountDetail mSettings;
+        private bool mIsUser;
+
         /// <summary>
         /// Reads and edits the user settings when user is true, otherwise the group settings.
         /// </summary>
         public unsafe PageAccountFolders(FormAFS form, NodeAFS node, Form formPopup, bool user) : base(form, node)
         {
             mFormPopup = formPopup;
-            AccountDetail* accountDetail;
+            AccountDetail accountDetail;
 
             if (user)
             {

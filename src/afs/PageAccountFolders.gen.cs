@@ -53,6 +53,17 @@ namespace afs
         }
 
         /// <summary>
+        /// The virtual folders are written back by their own buttons.
+        /// </summary>
+        protected override void xRetrieveSettingsFromPage()
+        {
+            mSettings.rootFolderEnabled = checkBoxRootFolder.Checked;
+            mSettings.rootFolder = textBoxRootFolder.Text;
+            mSettings.startInFolderEnabled = checkBoxStartInFolder.Checked;
+            mSettings.startInFolder = textBoxStartInFolder.Text;
+        }
+
+        /// <summary>
         /// The start folder has no browse button, so only its text box follows its check box.
         /// </summary>
         protected override void xDoDisablations()
@@ -74,6 +85,17 @@ namespace afs
         private void checkBoxStartInFolder_CheckedChanged(System.Object sender, System.EventArgs e)
         {
             CheckOrRadioItemChanged();
+        }
+
+        private void buttonBrowse_Click(System.Object sender, System.EventArgs e)
+        {
+            using (FormDirView form = new FormDirView(mForm, mNode, textBoxRootFolder.Text))
+            {
+                if (form.ShowDialog(mFormPopup) == System.Windows.Forms.DialogResult.OK)
+                {
+                    textBoxRootFolder.Text = form.Path;
+                }
+            }
         }
 
         private unsafe void buttonAdd_Click(System.Object sender, System.EventArgs e)
@@ -439,5 +461,26 @@ namespace afs
             this.ResumeLayout(false);
 
         }
+
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelMain;
+        private System.Windows.Forms.GroupBox groupBoxFolders;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelFolders;
+        private System.Windows.Forms.CheckBox checkBoxRootFolder;
+        private System.Windows.Forms.TextBox textBoxRootFolder;
+        private System.Windows.Forms.Button buttonBrowse;
+        private System.Windows.Forms.CheckBox checkBoxStartInFolder;
+        private System.Windows.Forms.TextBox textBoxStartInFolder;
+        private System.Windows.Forms.GroupBox groupBoxVirtualFolders;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelVirtualFolders;
+        private System.Windows.Forms.ListBox listBoxVirtualFolders;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStripVirtualFolders;
+        private System.Windows.Forms.ToolStripMenuItem addToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem editToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem deleteToolStripMenuItem;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelButtons;
+        private System.Windows.Forms.Button buttonAdd;
+        private System.Windows.Forms.Button buttonEdit;
+        private System.Windows.Forms.Button buttonDelete;
     }
 }

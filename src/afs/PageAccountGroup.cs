@@ -12,6 +12,22 @@ namespace afs
 
 	public partial class PageAccountGroup : PageAFS
 	{
+		private AccountDetail mSettings;
+		private Container components;
+		private TableLayoutPanel tableLayoutPanelMain;
+		private CheckBox checkBoxEnable;
+		private GroupBox groupBoxLogin;
+		private TableLayoutPanel tableLayoutPanelLogin;
+		private Label labelGroup;
+		private TextBox textBoxGroup;
+		private CheckBox checkBoxPartOfGroup;
+		private ComboBox comboBoxPartOfGroup;
+		private GroupBox groupBoxProtocol;
+		private TableLayoutPanel tableLayoutPanelProtocol;
+		private CheckBox checkBoxExecute;
+		private CheckBox checkBoxPassChange;
+		private CheckBox checkBoxSSLLoginOnly;
+
 		public unsafe PageAccountGroup(FormAFS form, NodeAFS node)
 			: base(form, node)
 		{
@@ -70,6 +86,37 @@ namespace afs
 			// gets 279.
 			this.tableLayoutPanelLogin.ColumnStyles[0].Width = (float)(this.tableLayoutPanelLogin.Width - 293);
 			this.tableLayoutPanelProtocol.ColumnStyles[0].Width = (float)(this.tableLayoutPanelProtocol.Width - 293);
+		}
+
+		protected override void xUpdateSettingsToPage()
+		{
+			this.checkBoxEnable.Checked = this.mSettings.enabled;
+			this.textBoxGroup.Text = this.mSettings.name;
+			this.checkBoxPartOfGroup.Checked = this.mSettings.partOfGroup;
+			// The parent group is chosen from the server's full list.
+			this.comboBoxPartOfGroup.Items.Clear();
+			foreach (string group in this.mSAFSettings.GetGroupsAll().names)
+			{
+				this.comboBoxPartOfGroup.Items.Add(group);
+			}
+			this.comboBoxPartOfGroup.SelectedItem = this.mSettings.group;
+			this.checkBoxSSLLoginOnly.Checked = this.mSettings.sslLoginOnly;
+			this.checkBoxPassChange.Checked = this.mSettings.allowPassChange;
+			this.checkBoxExecute.Checked = this.mSettings.allowExecute;
+		}
+
+		protected override void xRetrieveSettingsFromPage()
+		{
+			this.mSettings.enabled = this.checkBoxEnable.Checked;
+			this.mSettings.name = this.textBoxGroup.Text;
+			this.mSettings.partOfGroup = this.checkBoxPartOfGroup.Checked;
+			if (this.comboBoxPartOfGroup.SelectedItem != null)
+			{
+				this.mSettings.group = this.comboBoxPartOfGroup.SelectedItem.ToString();
+			}
+			this.mSettings.sslLoginOnly = this.checkBoxSSLLoginOnly.Checked;
+			this.mSettings.allowPassChange = this.checkBoxPassChange.Checked;
+			this.mSettings.allowExecute = this.checkBoxExecute.Checked;
 		}
 
 		protected override void xDoDisablations()

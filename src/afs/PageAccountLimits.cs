@@ -9,7 +9,7 @@ namespace afs
 {
 	unsafe public class PageAccountLimits : PageAFS
 	{
-		private AccountDetail* mSettings;
+		private AccountDetail mSettings;
 		private bool mUser;
 
 		private System.ComponentModel.Container components;
@@ -83,18 +83,33 @@ namespace afs
 
 		protected override void xUpdateSettingsToPage()
 		{
-			checkBoxMaxAccountSize.Checked=mSettings->GetMaxSizeEnabled();
-			textBoxMaxAccountSize.Ulong8=*mSettings->GetMaxSize();
-			checkBoxMaxUploadSpeed.Checked=mSettings->GetMaxUploadSpeedEnabled();
-			textBoxMaxUploadSpeed.Ulong=mSettings->GetMaxUploadSpeed();
-			checkBoxMaxDownloadSpeed.Checked=mSettings->GetMaxDownloadSpeedEnabled();
-			textBoxMaxDownloadSpeed.Ulong=mSettings->GetMaxDownloadSpeed();
-			checkBoxMaxUsers.Checked=mSettings->GetMaxUsersEnabled();
-			textBoxMaxUsers.Ulong=mSettings->GetMaxUsers();
-			checkBoxCredits.Checked=mSettings->GetCreditsEnabled();
-			textBoxCreditsUpload.Long=*mSettings->GetCreditsUpload();
-			textBoxCreditsDownload.Long=*mSettings->GetCreditsDownload();
-			textBoxCreditsCurrent.Long8=*mSettings->GetCreditsCurrent();
+			checkBoxMaxAccountSize.Checked=mSettings.GetMaxSizeEnabled();
+			textBoxMaxAccountSize.Ulong8=mSettings.GetMaxSize();
+			checkBoxMaxUploadSpeed.Checked=mSettings.GetMaxUploadSpeedEnabled();
+			textBoxMaxUploadSpeed.Ulong=mSettings.GetMaxUploadSpeed();
+			checkBoxMaxDownloadSpeed.Checked=mSettings.GetMaxDownloadSpeedEnabled();
+			textBoxMaxDownloadSpeed.Ulong=mSettings.GetMaxDownloadSpeed();
+			checkBoxMaxUsers.Checked=mSettings.GetMaxUsersEnabled();
+			textBoxMaxUsers.Ulong=mSettings.GetMaxUsers();
+			checkBoxCredits.Checked=mSettings.GetCreditsEnabled();
+			textBoxCreditsUpload.Long=mSettings.GetCreditsUpload();
+			textBoxCreditsDownload.Long=mSettings.GetCreditsDownload();
+			textBoxCreditsCurrent.Long8=mSettings.GetCreditsCurrent();
+		}
+		protected override void xRetrieveSettingsFromPage()
+		{
+			mSettings.maxSizeEnabled=checkBoxMaxAccountSize.Checked;
+			mSettings.maxSize=textBoxMaxAccountSize.Ulong8;
+			mSettings.maxUploadSpeedEnabled=checkBoxMaxUploadSpeed.Checked;
+			mSettings.maxUploadSpeed=textBoxMaxUploadSpeed.Ulong;
+			mSettings.maxDownloadSpeedEnabled=checkBoxMaxDownloadSpeed.Checked;
+			mSettings.maxDownloadSpeed=textBoxMaxDownloadSpeed.Ulong;
+			mSettings.maxUsersEnabled=checkBoxMaxUsers.Checked;
+			mSettings.maxUsers=textBoxMaxUsers.Ulong;
+			mSettings.creditsEnabled=checkBoxCredits.Checked;
+			mSettings.creditsUpload=textBoxCreditsUpload.Long;
+			mSettings.creditsDownload=textBoxCreditsDownload.Long;
+			mSettings.creditsCurrent=textBoxCreditsCurrent.Long8;
 		}
 		protected override void xDoDisablations()
 		{

@@ -1,10 +1,29 @@
-using Ccg.Windows.Forms;
 using System.Windows.Forms;
 
 namespace afs
 {
   public partial class PageAccountUser : PageAFS
   {
+    private AccountDetail mSettings;
+    private System.ComponentModel.Container components;
+    private TableLayoutPanel tableLayoutPanelMain;
+    private CheckBox checkBoxEnable;
+    private GroupBox groupBoxLogin;
+    private TableLayoutPanel tableLayoutPanelLogin;
+    private TextBox textBoxPassword;
+    private Label labelPassword;
+    private Label labelUser;
+    private TextBox textBoxUser;
+    private CheckBox checkBoxPartOfGroup;
+    private ComboBox comboBoxPartOfGroup;
+    private GroupBox groupBoxProtocol;
+    private TableLayoutPanel tableLayoutPanelProtocol;
+    private CheckBox checkBoxAccountLog;
+    private CheckBox checkBoxAlwaysLogin;
+    private CheckBox checkBoxExecute;
+    private CheckBox checkBoxPassChange;
+    private CheckBox checkBoxSSLLoginOnly;
+
     public PageAccountUser(FormAFS form, NodeAFS node)
       : base(form, node)
     {
@@ -59,6 +78,41 @@ namespace afs
         (float)(this.tableLayoutPanelLogin.Width - 293);
       tableLayoutPanelProtocol.ColumnStyles[0].Width =
         (float)(this.tableLayoutPanelProtocol.Width - 293);
+    }
+
+    // OVERRIDDEN
+    protected override void xUpdateSettingsToPage()
+    {
+      checkBoxEnable.Checked = mSettings.enabled;
+      textBoxUser.Text = mSettings.name;
+      textBoxPassword.Text = mSettings.password;
+      checkBoxPartOfGroup.Checked = mSettings.partOfGroup;
+      // The groups to choose from are the server's full list.
+      comboBoxPartOfGroup.Items.Clear();
+      foreach (string group in mSAFSettings.GetGroupsAll().names)
+        comboBoxPartOfGroup.Items.Add(group);
+      comboBoxPartOfGroup.SelectedItem = mSettings.group;
+      checkBoxSSLLoginOnly.Checked = mSettings.sslLoginOnly;
+      checkBoxPassChange.Checked = mSettings.allowPassChange;
+      checkBoxExecute.Checked = mSettings.allowExecute;
+      checkBoxAlwaysLogin.Checked = mSettings.alwaysAllowLogin;
+      checkBoxAccountLog.Checked = mSettings.userLog;
+    }
+
+    // OVERRIDDEN
+    protected override void xRetrieveSettingsFromPage()
+    {
+      mSettings.enabled = checkBoxEnable.Checked;
+      mSettings.name = textBoxUser.Text;
+      mSettings.password = textBoxPassword.Text;
+      mSettings.partOfGroup = checkBoxPartOfGroup.Checked;
+      if (comboBoxPartOfGroup.SelectedItem != null)
+        mSettings.group = comboBoxPartOfGroup.SelectedItem.ToString();
+      mSettings.sslLoginOnly = checkBoxSSLLoginOnly.Checked;
+      mSettings.allowPassChange = checkBoxPassChange.Checked;
+      mSettings.allowExecute = checkBoxExecute.Checked;
+      mSettings.alwaysAllowLogin = checkBoxAlwaysLogin.Checked;
+      mSettings.userLog = checkBoxAccountLog.Checked;
     }
 
     // OVERRIDDEN

@@ -92,6 +92,8 @@ namespace afs
         private System.Windows.Forms.Button buttonAllowAll;
         private System.Windows.Forms.Button buttonDenyAll;
 
+        private AccountDetail mSettings;
+
         protected override void xSetTableFirstColumnWidth()
         {
             // Both button rows span the full width instead of following the first-column sizing.
@@ -99,6 +101,15 @@ namespace afs
                 tableLayoutPanelIPControlButtons);
             xSetTableFullWidth(
                 tableLayoutPanelIPControlMoveButtons);
+        }
+
+        protected override void xUpdateSettingsToPage()
+        {
+            checkBoxIPControl.Checked = mSettings.ipc_enable != 0;
+            listBoxIPControl.Items.Clear();
+            for (uint i = 0; i < mSettings.GetList().getSize(); i++) {
+                listBoxIPControl.Items.Add(mSettings.GetList().getEntry(i).ToString());
+            }
         }
 
         protected override void xRetrieveSettingsFromPage()
@@ -350,6 +361,24 @@ namespace afs
                     (int)newIndex;
                 listBoxIPControl.Focus();
             }
+        }
+
+        /// <summary>
+        /// Adds a rule that allows every address, deciding for those no earlier rule fits.
+        /// </summary>
+        private void buttonAllowAll_Click(object sender, EventArgs e)
+        {
+            mSettings.GetList().add(NetIPControlEntry.All(true));
+            RetrieveThenUpdatePage();
+        }
+
+        /// <summary>
+        /// Adds a rule that denies every address, deciding for those no earlier rule fits.
+        /// </summary>
+        private void buttonDenyAll_Click(object sender, EventArgs e)
+        {
+            mSettings.GetList().add(NetIPControlEntry.All(false));
+            RetrieveThenUpdatePage();
         }
 
         private void listBoxIPControl_DoubleClick(object sender, EventArgs e)
