@@ -52,6 +52,17 @@ namespace cclib
 			}
 		}
 
+		/// <summary>
+		/// A modal loop switches off every other form, and so (under Mono) the pages, which are
+		/// forms too: they are switched on again once the dialog shows.
+		/// </summary>
+		protected override void OnShown(EventArgs e)
+		{
+			base.OnShown(e);
+			foreach (GUIPage page in mPages)
+				page.Enabled = true;
+		}
+
 		private void xOK()
 		{
 			foreach (GUIPage page in mPages)
