@@ -36,6 +36,7 @@ namespace afs
 			server.DropDownItems.Add(xMenuItem("downloadupdate", xDownloadUpdate));
 			mMenu.Items.Add(server);
 			AddZone(new ZoneStatus(this));
+			AddZone(new ZoneSettings(this));
 			SetStatusText(TranslateLiteral("notconnected"));
 		}
 

@@ -16,6 +16,7 @@ namespace afs
 			{
 				base.AddNode(new NodeAdmin(form));
 				base.AddNode(new NodeFTP(form));
+				base.AddNode(new NodeWebAdmin(form));
 				base.AddNode(new NodeUsers(form));
 				base.AddNode(new NodeGroups(form));
 				base.AddNode(new NodeMessages(form));

@@ -13,7 +13,7 @@ namespace AFSAdmin.Tests
 {
 	public class AccountTests
 	{
-		/// <summary>The main window, connected, with the users and groups nodes in a test zone.</summary>
+		/// <summary>The main window, connected, and its users and groups nodes.</summary>
 		private sealed class Window : IDisposable
 		{
 			public readonly FormAFS Form = new FormAFS();
@@ -21,16 +21,10 @@ namespace AFSAdmin.Tests
 
 			public Window()
 			{
-				Users = xNode("afs.NodeUsers");
-				Groups = xNode("afs.NodeGroups");
-				Form.AddZone(new TestZone(Form, Users, Groups));
+				Users = StandIn.Node(Form, "NodeUsers");
+				Groups = StandIn.Node(Form, "NodeGroups");
 				Form.Show();
 				StandIn.Until(() => Form.GetSAFSettings().IsConnected());
-			}
-
-			private GUINode xNode(string type)
-			{
-				return (GUINode)Activator.CreateInstance(typeof(FormAFS).Assembly.GetType(type), Form);
 			}
 
 			/// <summary>Selects the node as a click in the navigation panel does, and waits for its first page of names.</summary>

@@ -12,12 +12,11 @@ namespace AFSAdmin.Tests
 {
 	public class MessagesSSLLicenseTests
 	{
-		/// <summary>The main window with the node (an internal afs class, by name) in a test zone, shown, connected and the node selected.</summary>
+		/// <summary>The main window, shown and connected, with its node of this (internal) class selected.</summary>
 		private static FormAFS Open(string nodeClass, out GUIPage page)
 		{
 			var form = new FormAFS();
-			var node = (GUINode)Activator.CreateInstance(typeof(FormAFS).Assembly.GetType("afs." + nodeClass), form);
-			form.AddZone(new TestZone(form, node));
+			GUINode node = StandIn.Node(form, nodeClass);
 			form.Show();
 			form.SelectNode(node);
 			StandIn.Until(() => form.GetSAFSettings().IsConnected());
@@ -103,8 +102,7 @@ namespace AFSAdmin.Tests
 			StandIn.SetConfig("AdminPort", "1");
 			using (var form = new FormAFS())
 			{
-				var node = (GUINode)Activator.CreateInstance(typeof(FormAFS).Assembly.GetType("afs.NodeMessages"), form);
-				form.AddZone(new TestZone(form, node));
+				GUINode node = StandIn.Node(form, "NodeMessages");
 				form.Show();
 				form.SelectNode(node);
 				StandIn.Click(form, "Reset");

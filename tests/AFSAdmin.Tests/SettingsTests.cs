@@ -39,11 +39,10 @@ namespace AFSAdmin.Tests
 			form.SAFResult -= handler;
 		}
 
-		/// <summary>Puts the (internal) node class into the window as the settings zone will, selects it and waits for its settings.</summary>
+		/// <summary>Selects the window's node of this (internal) class and waits for its settings.</summary>
 		private static NodeAFS Select(FormAFS form, string node, ACTION retrieved)
 		{
-			var result = (NodeAFS)Activator.CreateInstance(typeof(FormAFS).Assembly.GetType("afs." + node), form);
-			form.AddZone(new TestZone(form, result));
+			var result = (NodeAFS)StandIn.Node(form, node);
 			Await(form, retrieved, () => form.SelectNode(result));
 			return result;
 		}

@@ -131,20 +131,19 @@ namespace AFSAdmin.Tests
 			}
 		}
 
+		/// <summary>The main window's node of this (internal) class.</summary>
+		public static cclib.GUINode Node(FormAFS form, string nodeClass)
+		{
+			foreach (cclib.GUIZone zone in form.Zones)
+				foreach (cclib.GUINode node in zone.Nodes)
+					if (node.GetType().Name == nodeClass)
+						return node;
+			throw new ArgumentException(nodeClass);
+		}
+
 		public void Dispose()
 		{
 			Service.Stop();
-		}
-	}
-
-	/// <summary>A zone of the nodes a test puts into the main window.</summary>
-	public class TestZone : cclib.GUIZone
-	{
-		public TestZone(FormAFS form, params cclib.GUINode[] nodes)
-			: base(form, "settings")
-		{
-			foreach (cclib.GUINode node in nodes)
-				AddNode(node);
 		}
 	}
 }
