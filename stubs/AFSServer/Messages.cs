@@ -15,12 +15,11 @@ namespace AFSServer
 			var messages = new FTPMessages { messageLineSize = 80 };
 			string[,] defaults =
 			{
-				{ "welcome", "Welcome to the FTP server." },
-				{ "goodbye", "Goodbye." },
-				{ "loginok", "User logged in." },
-				{ "loginfailed", "Login incorrect." },
-				{ "passwordrequired", "Password required." },
-				{ "toomanyconnections", "Too many connections, try again later." },
+				{ "Welcome", "Welcome to the FTP server." },
+				{ "Goodbye", "Goodbye." },
+				{ "Logged in", "User logged in." },
+				{ "Login failed", "Login incorrect." },
+				{ "Password required", "Password required." },
 			};
 			for (int i = 0; i < defaults.GetLength(0); i++)
 			{

@@ -219,7 +219,7 @@ namespace AFSServer
 				{
 					string pending = null;
 					lock (mLock)
-						xFtpReply(session, stream, "220 " + xMessage("welcome"));
+						xFtpReply(session, stream, "220 " + xMessage("Welcome"));
 					string line;
 					while ((line = reader.ReadLine()) != null)
 					{
@@ -273,7 +273,7 @@ namespace AFSServer
 				case "USER":
 					user = argument;
 					session.loggedIn = false;
-					reply = "331 " + xMessage("passwordrequired");
+					reply = "331 " + xMessage("Password required");
 					break;
 				case "PASS":
 					if (xCheckFtpLogin(user, argument))
@@ -282,12 +282,12 @@ namespace AFSServer
 						session.info.user = user;
 						mLogins++;
 						mActivity.Add(new ActivityEvent { time = DateTime.Now, logins = 1 });
-						reply = "230 " + xMessage("loginok");
+						reply = "230 " + xMessage("Logged in");
 					}
 					else
 					{
 						error = "login refused for " + user;
-						reply = "530 " + xMessage("loginfailed");
+						reply = "530 " + xMessage("Login failed");
 					}
 					break;
 				case "PWD":
@@ -303,7 +303,7 @@ namespace AFSServer
 					reply = "200 OK.";
 					break;
 				case "QUIT":
-					reply = "221 " + xMessage("goodbye");
+					reply = "221 " + xMessage("Goodbye");
 					break;
 				default:
 					reply = "502 Command not implemented.";
