@@ -64,12 +64,12 @@ namespace AFSAdmin.Tests
 
 		private static T Find<T>(Control parent, string name) where T : Control
 		{
-			return StartTests.All<T>(parent).Single(c => c.Name == name);
+			return StandIn.Find<T>(parent, name);
 		}
 
 		private static T Find<T>(Control parent, string page, string name) where T : Control
 		{
-			return Find<T>(StartTests.All<Control>(parent).Single(c => c.Name == page), name);
+			return Find<T>(StandIn.Find<Control>(parent, page), name);
 		}
 
 		/// <summary>Clicks a button, first bringing forward the tab that holds it.</summary>

@@ -24,11 +24,6 @@ namespace AFSAdmin.Tests
 			return form;
 		}
 
-		private static T Find<T>(Control parent, string name) where T : Control
-		{
-			return (T)parent.Controls.Find(name, true).Single();
-		}
-
 		/// <summary>A test that turns true once the action's result has reached the window.</summary>
 		private static Func<bool> Arrives(FormAFS form, ACTION expected)
 		{
@@ -60,23 +55,23 @@ namespace AFSAdmin.Tests
 			{
 				using (FormAFS form = Open("NodeMessages", out GUIPage page))
 				{
-					var list = Find<ListBox>(page, "listBoxMessages");
+					var list = StandIn.Find<ListBox>(page, "listBoxMessages");
 					StandIn.Until(() => list.Items.Count > 1);
 					list.SelectedIndex = 1;
-					Find<TextBox>(page, "textBoxText").Text = "See you.";
-					Find<TextBox>(page, "textBoxMessageLineSize").Text = "60";
+					StandIn.Find<TextBox>(page, "textBoxText").Text = "See you.";
+					StandIn.Find<TextBox>(page, "textBoxMessageLineSize").Text = "60";
 					list.SelectedIndex = 0;
-					Assert.Equal("Welcome to the FTP server.", Find<TextBox>(page, "textBoxText").Text);
+					Assert.Equal("Welcome to the FTP server.", StandIn.Find<TextBox>(page, "textBoxText").Text);
 					Func<bool> committed = Arrives(form, ACTION.COMMITMESSAGES);
 					StandIn.Click(form, "Save");
 					StandIn.Until(committed);
 				}
 				using (FormAFS form = Open("NodeMessages", out GUIPage page))
 				{
-					var list = Find<ListBox>(page, "listBoxMessages");
-					var text = Find<TextBox>(page, "textBoxText");
+					var list = StandIn.Find<ListBox>(page, "listBoxMessages");
+					var text = StandIn.Find<TextBox>(page, "textBoxText");
 					StandIn.Until(() => list.Items.Count > 1);
-					Assert.Equal("60", Find<TextBox>(page, "textBoxMessageLineSize").Text);
+					Assert.Equal("60", StandIn.Find<TextBox>(page, "textBoxMessageLineSize").Text);
 					Assert.Equal("Welcome to the FTP server.", text.Text);
 					list.SelectedIndex = 1;
 					Assert.Equal("See you.", text.Text);
@@ -90,7 +85,7 @@ namespace AFSAdmin.Tests
 					StandIn.Click<Form>("Yes");
 					StandIn.Click(page, "Restore all defaults");
 					Assert.Equal("Goodbye.", text.Text);
-					Assert.Equal("80", Find<TextBox>(page, "textBoxMessageLineSize").Text);
+					Assert.Equal("80", StandIn.Find<TextBox>(page, "textBoxMessageLineSize").Text);
 					Assert.True(StartTests.All<Button>(form).Single(b => b.Text == "&Save").Enabled);
 				}
 			}
@@ -106,7 +101,7 @@ namespace AFSAdmin.Tests
 				form.Show();
 				form.SelectNode(node);
 				StandIn.Click(form, "Reset");
-				Assert.Equal(-1, Find<ListBox>(node.Pages[0], "listBoxMessages").SelectedIndex);
+				Assert.Equal(-1, StandIn.Find<ListBox>(node.Pages[0], "listBoxMessages").SelectedIndex);
 			}
 		}
 
@@ -124,13 +119,13 @@ namespace AFSAdmin.Tests
 			using (var standIn = new StandIn())
 			using (FormAFS form = Open("NodeSSL", out GUIPage page))
 			{
-				var list = Find<ListView>(page, "listViewSSLCertificates");
+				var list = StandIn.Find<ListView>(page, "listViewSSLCertificates");
 
 				StandIn.OnDialog<FormSSLCertificateCreate>(d =>
 				{
-					Find<TextBox>(d, "textBoxCertificateName").Text = "site";
-					Find<TextBox>(d, "textBoxCommonName").Text = "site.example";
-					Find<RadioButton>(d, "radioButton2048Bits").Checked = true;
+					StandIn.Find<TextBox>(d, "textBoxCertificateName").Text = "site";
+					StandIn.Find<TextBox>(d, "textBoxCommonName").Text = "site.example";
+					StandIn.Find<RadioButton>(d, "radioButton2048Bits").Checked = true;
 					StandIn.Click(d, "OK");
 				});
 				StandIn.Click(page, "Create");
@@ -145,8 +140,8 @@ namespace AFSAdmin.Tests
 					bool refused = false;
 					StandIn.OnDialog<FormSSLCertificateCreate>(d =>
 					{
-						Find<TextBox>(d, "textBoxCertificateName").Text = name;
-						Find<TextBox>(d, "textBoxCommonName").Text = "other.example";
+						StandIn.Find<TextBox>(d, "textBoxCertificateName").Text = name;
+						StandIn.Find<TextBox>(d, "textBoxCommonName").Text = "other.example";
 						OnBox(box => { refused = d.Visible; StandIn.Click(box, "OK"); });
 						StandIn.Click(d, "OK");
 						StandIn.Click(d, "Cancel");
@@ -158,12 +153,12 @@ namespace AFSAdmin.Tests
 				bool importRefused = false;
 				StandIn.OnDialog<FormSSLCertificateImport>(d =>
 				{
-					Find<TextBox>(d, "textBoxPrivateKey").Text = key + ".missing";
-					Find<TextBox>(d, "textBoxCertificate").Text = cert;
+					StandIn.Find<TextBox>(d, "textBoxPrivateKey").Text = key + ".missing";
+					StandIn.Find<TextBox>(d, "textBoxCertificate").Text = cert;
 					OnBox(box => { importRefused = d.Visible; StandIn.Click(box, "OK"); });
 					StandIn.Click(d, "OK");
-					Find<TextBox>(d, "textBoxPrivateKey").Text = key;
-					Find<TextBox>(d, "textBoxCertificateName").Text = "imported";
+					StandIn.Find<TextBox>(d, "textBoxPrivateKey").Text = key;
+					StandIn.Find<TextBox>(d, "textBoxCertificateName").Text = "imported";
 					StandIn.Click(d, "OK");
 				});
 				StandIn.Click(page, "Import");
@@ -188,10 +183,10 @@ namespace AFSAdmin.Tests
 			using (var standIn = new StandIn())
 			using (FormAFS form = Open("NodeLicense", out GUIPage page))
 			{
-				var description = Find<Label>(page, "labelDescription");
+				var description = StandIn.Find<Label>(page, "labelDescription");
 				StandIn.Until(() => description.Text == "Unlicensed trial");
-				Assert.True(Find<Button>(page, "buttonBuyNow").Visible);
-				string keyText = Find<Label>(page, "labelKey").Text;
+				Assert.True(StandIn.Find<Button>(page, "buttonBuyNow").Visible);
+				string keyText = StandIn.Find<Label>(page, "labelKey").Text;
 
 				OnBox(input =>
 				{
@@ -204,7 +199,7 @@ namespace AFSAdmin.Tests
 				StandIn.Until(() => answered);
 				Assert.Contains("refused", form.GetStatusText());
 				Assert.Equal("Unlicensed trial", description.Text);
-				Assert.Equal(keyText, Find<Label>(page, "labelKey").Text);
+				Assert.Equal(keyText, StandIn.Find<Label>(page, "labelKey").Text);
 				Assert.True(form.GetSAFSettings().GetLicenseStatus().trial);
 			}
 		}

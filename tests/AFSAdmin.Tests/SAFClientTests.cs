@@ -16,12 +16,6 @@ namespace AFSAdmin.Tests
 			return saf;
 		}
 
-		private static string FtpGreeting(int port)
-		{
-			using (var client = new TcpClient("127.0.0.1", port))
-				return new StreamReader(client.GetStream()).ReadLine();
-		}
-
 		[Fact]
 		public void ConnectsAndDisconnects()
 		{
@@ -57,15 +51,15 @@ namespace AFSAdmin.Tests
 			using (SAFClientMainGUI saf = Connected(standIn))
 			{
 				int port = standIn.FtpPort;
-				Assert.StartsWith("220", FtpGreeting(port));
+				Assert.StartsWith("220", StandIn.FtpGreeting(port));
 
 				saf.Deactivate();
 				Assert.True(StandIn.Wait(saf, ACTION.DEACTIVATE).success);
-				Assert.Throws<SocketException>(() => FtpGreeting(port));
+				Assert.Throws<SocketException>(() => StandIn.FtpGreeting(port));
 
 				saf.Activate();
 				Assert.True(StandIn.Wait(saf, ACTION.ACTIVATE).success);
-				Assert.StartsWith("220", FtpGreeting(port));
+				Assert.StartsWith("220", StandIn.FtpGreeting(port));
 
 				saf.Reactivate();
 				Assert.True(StandIn.Wait(saf, ACTION.RETRSTATUS).success);

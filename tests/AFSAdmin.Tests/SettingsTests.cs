@@ -56,11 +56,6 @@ namespace AFSAdmin.Tests
 			return page;
 		}
 
-		private static T Get<T>(Control parent, string name) where T : Control
-		{
-			return (T)parent.Controls.Find(name, true).Single();
-		}
-
 		private static Button FormButton(FormAFS form, string text)
 		{
 			return StartTests.All<Button>(form).Single(b => b.Text == text);
@@ -70,12 +65,6 @@ namespace AFSAdmin.Tests
 		{
 			Assert.True(FormButton(form, "&Save").Enabled);
 			Await(form, commit, () => FormButton(form, "&Save").PerformClick());
-		}
-
-		private static string FtpGreeting(int port)
-		{
-			using (var client = new TcpClient("127.0.0.1", port))
-				return new StreamReader(client.GetStream()).ReadLine();
 		}
 
 		[Fact]
@@ -88,10 +77,10 @@ namespace AFSAdmin.Tests
 				{
 					tray = form.GetAutoLoadTrayIcon();
 					var page = Select(form, "NodeAdmin", ACTION.RETRADMIN).Pages.OfType<PageAdmin>().Single();
-					Get<TextBox>(page, "textBoxSettingsAutoReloadInterval").Text = "120";
-					Get<CheckBox>(page, "checkBoxAutoDeleteLogs").Checked = true;
-					Get<TextBox>(page, "textBoxAutoDeleteLogs").Text = "9";
-					Get<CheckBox>(page, "checkBoxAutoLoadTrayIcon").Checked = !tray;
+					StandIn.Find<TextBox>(page, "textBoxSettingsAutoReloadInterval").Text = "120";
+					StandIn.Find<CheckBox>(page, "checkBoxAutoDeleteLogs").Checked = true;
+					StandIn.Find<TextBox>(page, "textBoxAutoDeleteLogs").Text = "9";
+					StandIn.Find<CheckBox>(page, "checkBoxAutoLoadTrayIcon").Checked = !tray;
 					Save(form, ACTION.COMMITADMIN);
 				}
 				try
@@ -99,11 +88,11 @@ namespace AFSAdmin.Tests
 					using (FormAFS form = Open())
 					{
 						var page = Select(form, "NodeAdmin", ACTION.RETRADMIN).Pages.OfType<PageAdmin>().Single();
-						Assert.Equal("120", Get<TextBox>(page, "textBoxSettingsAutoReloadInterval").Text);
-						Assert.True(Get<CheckBox>(page, "checkBoxAutoDeleteLogs").Checked);
-						Assert.True(Get<TextBox>(page, "textBoxAutoDeleteLogs").Enabled);
-						Assert.Equal("9", Get<TextBox>(page, "textBoxAutoDeleteLogs").Text);
-						Assert.Equal(!tray, Get<CheckBox>(page, "checkBoxAutoLoadTrayIcon").Checked);
+						Assert.Equal("120", StandIn.Find<TextBox>(page, "textBoxSettingsAutoReloadInterval").Text);
+						Assert.True(StandIn.Find<CheckBox>(page, "checkBoxAutoDeleteLogs").Checked);
+						Assert.True(StandIn.Find<TextBox>(page, "textBoxAutoDeleteLogs").Enabled);
+						Assert.Equal("9", StandIn.Find<TextBox>(page, "textBoxAutoDeleteLogs").Text);
+						Assert.Equal(!tray, StandIn.Find<CheckBox>(page, "checkBoxAutoLoadTrayIcon").Checked);
 						Assert.False(FormButton(form, "&Save").Enabled);
 					}
 				}
@@ -123,7 +112,7 @@ namespace AFSAdmin.Tests
 			{
 				var page = Select(form, "NodeAdmin", ACTION.RETRADMIN).Pages.OfType<PageAdmin>().Single();
 				AdminSettings settings = form.GetSAFSettings().GetAdminSettings();
-				TextBox interval = Get<TextBox>(page, "textBoxSettingsAutoReloadInterval");
+				TextBox interval = StandIn.Find<TextBox>(page, "textBoxSettingsAutoReloadInterval");
 				interval.Text = "120";
 				Save(form, ACTION.COMMITADMIN);
 
@@ -137,15 +126,15 @@ namespace AFSAdmin.Tests
 				Assert.Equal("120", interval.Text);
 				Assert.False(FormButton(form, "&Save").Enabled);
 
-				CheckBox tray = Get<CheckBox>(page, "checkBoxAutoLoadTrayIcon");
+				CheckBox tray = StandIn.Find<CheckBox>(page, "checkBoxAutoLoadTrayIcon");
 				tray.Checked = !tray.Checked;
 				Await(form, ACTION.RETRADMIN, () => form.GetSAFSettings().RetrieveAdminSettings());
 				Assert.Equal(form.GetAutoLoadTrayIcon(), tray.Checked);
 
-				Get<TextBox>(page, "textBoxAdminUser").Text = "boss";
+				StandIn.Find<TextBox>(page, "textBoxAdminUser").Text = "boss";
 				FormButton(form, "R&eset").PerformClick();
 				Assert.Equal("60", interval.Text);
-				Assert.Equal("admin", Get<TextBox>(page, "textBoxAdminUser").Text);
+				Assert.Equal("admin", StandIn.Find<TextBox>(page, "textBoxAdminUser").Text);
 				Assert.True(FormButton(form, "&Save").Enabled);
 			}
 		}
@@ -160,34 +149,34 @@ namespace AFSAdmin.Tests
 				{
 					NodeAFS node = Select(form, "NodeFTP", ACTION.RETRGEN);
 					var ftp = node.Pages.OfType<PageFTP>().Single();
-					Get<TextBox>(ftp, "textBoxPorts").Text = port.ToString();
-					Get<CheckBox>(ftp, "checkBoxMaxConnections").Checked = true;
-					Get<TextBox>(ftp, "textBoxMaxConnections").Text = "5";
+					StandIn.Find<TextBox>(ftp, "textBoxPorts").Text = port.ToString();
+					StandIn.Find<CheckBox>(ftp, "checkBoxMaxConnections").Checked = true;
+					StandIn.Find<TextBox>(ftp, "textBoxMaxConnections").Text = "5";
 					var protocol = node.Pages.OfType<PageFTPProtocol>().Single();
-					Get<CheckBox>(protocol, "checkBoxAllowSiteToSite").Checked = true;
-					Get<CheckBox>(protocol, "checkBoxPASVIP").Checked = true;
-					Get<TextBox>(protocol, "textBoxPASVIP").Text = "192.0.2.7";
+					StandIn.Find<CheckBox>(protocol, "checkBoxAllowSiteToSite").Checked = true;
+					StandIn.Find<CheckBox>(protocol, "checkBoxPASVIP").Checked = true;
+					StandIn.Find<TextBox>(protocol, "textBoxPASVIP").Text = "192.0.2.7";
 					var limits = node.Pages.OfType<PageFTPLimits>().Single();
-					Get<CheckBox>(limits, "checkBoxBanFileTypes").Checked = true;
-					Get<TextBox>(limits, "textBoxBanFileTypes").Text = "*.exe";
-					Get<CheckBox>(limits, "checkBoxAntiHammering").Checked = true;
+					StandIn.Find<CheckBox>(limits, "checkBoxBanFileTypes").Checked = true;
+					StandIn.Find<TextBox>(limits, "textBoxBanFileTypes").Text = "*.exe";
+					StandIn.Find<CheckBox>(limits, "checkBoxAntiHammering").Checked = true;
 					Save(form, ACTION.COMMITGEN);
 				}
-				Assert.StartsWith("220", FtpGreeting(port));
-				Assert.Throws<SocketException>(() => FtpGreeting(standIn.FtpPort));
+				Assert.StartsWith("220", StandIn.FtpGreeting(port));
+				Assert.Throws<SocketException>(() => StandIn.FtpGreeting(standIn.FtpPort));
 
 				using (FormAFS form = Open())
 				{
 					NodeAFS node = Select(form, "NodeFTP", ACTION.RETRGEN);
 					var ftp = node.Pages.OfType<PageFTP>().Single();
-					Assert.Equal(port.ToString(), Get<TextBox>(ftp, "textBoxPorts").Text);
-					Assert.Equal("5", Get<TextBox>(ftp, "textBoxMaxConnections").Text);
+					Assert.Equal(port.ToString(), StandIn.Find<TextBox>(ftp, "textBoxPorts").Text);
+					Assert.Equal("5", StandIn.Find<TextBox>(ftp, "textBoxMaxConnections").Text);
 					var protocol = node.Pages.OfType<PageFTPProtocol>().Single();
-					Assert.True(Get<CheckBox>(protocol, "checkBoxAllowSiteToSite").Checked);
-					Assert.Equal("192.0.2.7", Get<TextBox>(protocol, "textBoxPASVIP").Text);
+					Assert.True(StandIn.Find<CheckBox>(protocol, "checkBoxAllowSiteToSite").Checked);
+					Assert.Equal("192.0.2.7", StandIn.Find<TextBox>(protocol, "textBoxPASVIP").Text);
 					var limits = node.Pages.OfType<PageFTPLimits>().Single();
-					Assert.Equal("*.exe", Get<TextBox>(limits, "textBoxBanFileTypes").Text);
-					Assert.True(Get<CheckBox>(limits, "checkBoxAntiHammering").Checked);
+					Assert.Equal("*.exe", StandIn.Find<TextBox>(limits, "textBoxBanFileTypes").Text);
+					Assert.True(StandIn.Find<CheckBox>(limits, "checkBoxAntiHammering").Checked);
 				}
 			}
 		}
@@ -208,14 +197,14 @@ namespace AFSAdmin.Tests
 					Assert.True(StandIn.Wait(saf, ACTION.COMMITSSLCERTCREATE).success);
 				}
 				var ftp = Select(form, "NodeFTP", ACTION.RETRGEN).Pages.OfType<PageFTP>().Single();
-				ComboBox certificate = Get<ComboBox>(ftp, "comboBoxSSLCertificate");
+				ComboBox certificate = StandIn.Find<ComboBox>(ftp, "comboBoxSSLCertificate");
 				Assert.False(certificate.Enabled);
-				Get<CheckBox>(ftp, "checkBoxSSL").Checked = true;
-				Get<CheckBox>(ftp, "checkBoxSSLExplicit").Checked = true;
+				StandIn.Find<CheckBox>(ftp, "checkBoxSSL").Checked = true;
+				StandIn.Find<CheckBox>(ftp, "checkBoxSSLExplicit").Checked = true;
 				Assert.True(certificate.Enabled);
 				Assert.Equal(new[] { "site" }, certificate.Items.Cast<string>());
 				certificate.SelectedItem = "site";
-				Get<ComboBox>(ftp, "comboBoxSSLMode").SelectedIndex = 2;
+				StandIn.Find<ComboBox>(ftp, "comboBoxSSLMode").SelectedIndex = 2;
 				Save(form, ACTION.COMMITGEN);
 
 				using (SAFClientMainGUI saf = Client())
@@ -235,9 +224,9 @@ namespace AFSAdmin.Tests
 			using (FormAFS form = Open())
 			{
 				var page = Select(form, "NodeWebAdmin", ACTION.RETRWA).Pages.OfType<PageWebAdmin>().Single();
-				Assert.False(Get<CheckBox>(page, "checkBoxLimitToFolder").Enabled);
-				Get<CheckBox>(page, "checkBoxWebAdmin").Checked = true;
-				Get<CheckBox>(page, "checkBoxLimitToFolder").Checked = true;
+				Assert.False(StandIn.Find<CheckBox>(page, "checkBoxLimitToFolder").Enabled);
+				StandIn.Find<CheckBox>(page, "checkBoxWebAdmin").Checked = true;
+				StandIn.Find<CheckBox>(page, "checkBoxLimitToFolder").Checked = true;
 				StandIn.OnDialog<FormDirView>(dialog =>
 				{
 					TreeView tree = StartTests.All<TreeView>(dialog).Single();
@@ -248,8 +237,8 @@ namespace AFSAdmin.Tests
 					tree.SelectedNode = root.Nodes.Cast<TreeNode>().Single(n => (string)n.Tag == "/tmp");
 					StandIn.Click(dialog, "OK");
 				});
-				Get<Button>(page, "buttonBrowse").PerformClick();
-				Assert.Equal("/tmp", Get<TextBox>(page, "textBoxLimitToFolder").Text);
+				StandIn.Find<Button>(page, "buttonBrowse").PerformClick();
+				Assert.Equal("/tmp", StandIn.Find<TextBox>(page, "textBoxLimitToFolder").Text);
 				Save(form, ACTION.COMMITWA);
 
 				using (SAFClientMainGUI saf = Client())
@@ -268,21 +257,21 @@ namespace AFSAdmin.Tests
 		{
 			StandIn.OnDialog<FormIPControl>(dialog =>
 			{
-				Get<RadioButton>(dialog, allow ? "radioButtonAllow" : "radioButtonDeny").Checked = true;
-				Get<RadioButton>(dialog, kind).Checked = true;
+				StandIn.Find<RadioButton>(dialog, allow ? "radioButtonAllow" : "radioButtonDeny").Checked = true;
+				StandIn.Find<RadioButton>(dialog, kind).Checked = true;
 				for (int i = 0; i < fields.Length; i += 2)
-					Get<TextBox>(dialog, fields[i]).Text = fields[i + 1];
+					StandIn.Find<TextBox>(dialog, fields[i]).Text = fields[i + 1];
 				StandIn.Click(dialog, "OK");
 			});
-			Get<Button>(page, button).PerformClick();
+			StandIn.Find<Button>(page, button).PerformClick();
 		}
 
 		private static void Click(GUIPage page, string button, int selected)
 		{
-			ListBox list = Get<ListBox>(page, "listBoxIPControl");
+			ListBox list = StandIn.Find<ListBox>(page, "listBoxIPControl");
 			list.ClearSelected();
 			list.SelectedIndex = selected;
-			Get<Button>(page, button).PerformClick();
+			StandIn.Find<Button>(page, button).PerformClick();
 		}
 
 		[Theory]
@@ -298,27 +287,27 @@ namespace AFSAdmin.Tests
 				GUIPage page = node.Pages.Single(p => p.Name.StartsWith("PageIPControl"));
 				if (node.Pages[0] is PageWebAdmin)
 				{
-					Assert.False(Get<CheckBox>(page, "checkBoxIPControl").Enabled);
-					Get<CheckBox>(node.Pages[0], "checkBoxWebAdmin").Checked = true;
-					Assert.True(Get<CheckBox>(page, "checkBoxIPControl").Enabled);
+					Assert.False(StandIn.Find<CheckBox>(page, "checkBoxIPControl").Enabled);
+					StandIn.Find<CheckBox>(node.Pages[0], "checkBoxWebAdmin").Checked = true;
+					Assert.True(StandIn.Find<CheckBox>(page, "checkBoxIPControl").Enabled);
 				}
 				((TabControl)page.Parent.Parent).SelectedTab = (TabPage)page.Parent;
 				Application.DoEvents();
-				Get<CheckBox>(page, "checkBoxIPControl").Checked = true;
+				StandIn.Find<CheckBox>(page, "checkBoxIPControl").Checked = true;
 
 				Rule(page, "buttonAdd", true, "radioButtonIPAddress", "textBoxIPAddress", "10.0.0.1");
 				Rule(page, "buttonAdd", true, "radioButtonIPAddressRange", "textBoxIPAddressLower", "10.0.0.10", "textBoxIPAddressUpper", "10.0.0.20");
 				Rule(page, "buttonAdd", true, "radioButtonIPHost", "textBoxHost", "example.org");
-				Get<ListBox>(page, "listBoxIPControl").SelectedIndex = 0;
+				StandIn.Find<ListBox>(page, "listBoxIPControl").SelectedIndex = 0;
 				Rule(page, "buttonEdit", false, "radioButtonIPAddress", "textBoxIPAddress", "10.0.0.2");
 				Click(page, "buttonMoveUp", 2);
 				Click(page, "buttonMoveUp", 1);
 				Click(page, "buttonMoveDown", 1);
 				Click(page, "buttonDelete", 1);
-				Get<Button>(page, "buttonAllowAll").PerformClick();
-				Get<Button>(page, "buttonDenyAll").PerformClick();
+				StandIn.Find<Button>(page, "buttonAllowAll").PerformClick();
+				StandIn.Find<Button>(page, "buttonDenyAll").PerformClick();
 				string[] expected = { "allow host example.org", "deny 10.0.0.2", "allow 0.0.0.0-255.255.255.255", "deny 0.0.0.0-255.255.255.255" };
-				Assert.Equal(expected, Get<ListBox>(page, "listBoxIPControl").Items.Cast<string>());
+				Assert.Equal(expected, StandIn.Find<ListBox>(page, "listBoxIPControl").Items.Cast<string>());
 				Save(form, commit);
 
 				using (SAFClientMainGUI saf = Client())

@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Diagnostics;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
@@ -129,6 +130,19 @@ namespace AFSAdmin.Tests
 				}
 				Click(control, text);
 			}
+		}
+
+		/// <summary>The control of this name under <paramref name="parent"/>.</summary>
+		public static T Find<T>(Control parent, string name) where T : Control
+		{
+			return (T)parent.Controls.Find(name, true).Single();
+		}
+
+		/// <summary>The greeting of the FTP listener on this port (a refused connection throws).</summary>
+		public static string FtpGreeting(int port)
+		{
+			using (var client = new TcpClient("127.0.0.1", port))
+				return new System.IO.StreamReader(client.GetStream()).ReadLine();
 		}
 
 		/// <summary>The main window's node of this (internal) class.</summary>

@@ -9,11 +9,6 @@ namespace AFSAdmin.Tests
 {
 	public class ZonesTests
 	{
-		private static Control Named(Control parent, string name)
-		{
-			return StartTests.All<Control>(parent).First(c => c.Name == name);
-		}
-
 		[Fact]
 		public void EveryNodeOfBothZonesOpensFromTheNavigationFilledFromTheStandIn()
 		{
@@ -29,18 +24,18 @@ namespace AFSAdmin.Tests
 
 				var filled = new Dictionary<string, Func<bool>>
 				{
-					["Status"] = () => Named(form, "labelServerStatusText").Text == "Active",
+					["Status"] = () => StandIn.Find<Control>(form, "labelServerStatusText").Text == "Active",
 					["Activity"] = () => true,
 					["Sessions"] = () => true,
-					["Logs"] = () => Named(form, "buttonRefresh").Enabled,
-					["Admin"] = () => Named(form, "textBoxAdminUser").Text == "admin",
-					["FTP"] = () => Named(form, "textBoxPorts").Text == standIn.FtpPort.ToString(),
-					["Web Admin"] = () => Named(form, "textBoxPorts").Text == "8080",
-					["Users"] = () => Named(form, "labelPage").Text.Length > 0,
-					["Groups"] = () => Named(form, "labelPage").Text.Length > 0,
-					["Messages"] = () => ((ListBox)Named(form, "listBoxMessages")).Items.Count > 0,
+					["Logs"] = () => StandIn.Find<Control>(form, "buttonRefresh").Enabled,
+					["Admin"] = () => StandIn.Find<Control>(form, "textBoxAdminUser").Text == "admin",
+					["FTP"] = () => StandIn.Find<Control>(form, "textBoxPorts").Text == standIn.FtpPort.ToString(),
+					["Web Admin"] = () => StandIn.Find<Control>(form, "textBoxPorts").Text == "8080",
+					["Users"] = () => StandIn.Find<Control>(form, "labelPage").Text.Length > 0,
+					["Groups"] = () => StandIn.Find<Control>(form, "labelPage").Text.Length > 0,
+					["Messages"] = () => ((ListBox)StandIn.Find<Control>(form, "listBoxMessages")).Items.Count > 0,
 					["SSL"] = () => true,
-					["Licence"] = () => Named(form, "labelDescription").Text == "Unlicensed trial",
+					["Licence"] = () => StandIn.Find<Control>(form, "labelDescription").Text == "Unlicensed trial",
 				};
 				foreach (TreeNode zone in navigation.Nodes)
 					foreach (TreeNode item in zone.Nodes)
