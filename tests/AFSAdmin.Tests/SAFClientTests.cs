@@ -1,3 +1,4 @@
+using System.Linq;
 using System.IO;
 using System.Net.Sockets;
 using afs;
@@ -27,6 +28,31 @@ namespace AFSAdmin.Tests
 				Assert.True(StandIn.Wait(saf, ACTION.DISCONNECT).success);
 				Assert.False(saf.IsConnected());
 				Assert.False(saf.RetrieveStatus());
+			}
+		}
+
+		[Fact]
+		public void WindowConnectsToTheConfiguredHostAndShowsATerminatedServerDisconnected()
+		{
+			using (var standIn = new StandIn())
+			{
+				StandIn.SetConfig("AdminHost", "localhost");
+				try
+				{
+					using (var form = new FormAFS())
+					{
+						form.Show();
+						StandIn.Until(() => form.GetStatusText() == "Connected to localhost:" + standIn.Service.AdminPort);
+						var server = (System.Windows.Forms.ToolStripMenuItem)form.MainMenuStrip.Items[0];
+						server.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Single(i => i.Text == "Terminate").PerformClick();
+						StandIn.Until(() => form.GetStatusText() == "Not connected");
+						Assert.True(standIn.Service.Terminated.WaitOne(5000));
+					}
+				}
+				finally
+				{
+					StandIn.SetConfig("AdminHost", "");
+				}
 			}
 		}
 
