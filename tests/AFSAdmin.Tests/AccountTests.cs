@@ -98,19 +98,7 @@ namespace AFSAdmin.Tests
 		/// <summary>Clicks the button with this text on the next message box (a modal form that is none of the program's); dispose the timer to stop waiting.</summary>
 		private static Timer AnswerMessageBox(string text)
 		{
-			var timer = new Timer { Interval = 50 };
-			timer.Tick += (s, e) =>
-			{
-				foreach (Form form in Application.OpenForms)
-					if (!(form is GUIPage) && form.Visible && form.Modal)
-					{
-						timer.Dispose();
-						form.BeginInvoke((Action)(() => StandIn.Click(form, text)));
-						return;
-					}
-			};
-			timer.Start();
-			return timer;
+			return StandIn.OnMessageBox(box => StandIn.Click(box, text));
 		}
 
 		/// <summary>The FTP reply code to USER then PASS on the stand-in's FTP port.</summary>

@@ -32,22 +32,6 @@ namespace AFSAdmin.Tests
 			return () => arrived;
 		}
 
-		/// <summary>Runs <paramref name="act"/> on the next modal window that is not one of the program's (a message or input box).</summary>
-		private static void OnBox(Action<Form> act)
-		{
-			var timer = new Timer { Interval = 50 };
-			timer.Tick += (s, e) =>
-			{
-				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && !(f is GUIPage));
-				if (box != null)
-				{
-					timer.Dispose();
-					box.BeginInvoke(act, box);
-				}
-			};
-			timer.Start();
-		}
-
 		[Fact]
 		public void MessagesAreSavedAndTheServersDefaultsComeBack()
 		{
@@ -142,7 +126,7 @@ namespace AFSAdmin.Tests
 					{
 						StandIn.Find<TextBox>(d, "textBoxCertificateName").Text = name;
 						StandIn.Find<TextBox>(d, "textBoxCommonName").Text = "other.example";
-						OnBox(box => { refused = d.Visible; StandIn.Click(box, "OK"); });
+						StandIn.OnMessageBox(box => { refused = d.Visible; StandIn.Click(box, "OK"); });
 						StandIn.Click(d, "OK");
 						StandIn.Click(d, "Cancel");
 					});
@@ -155,7 +139,7 @@ namespace AFSAdmin.Tests
 				{
 					StandIn.Find<TextBox>(d, "textBoxPrivateKey").Text = key + ".missing";
 					StandIn.Find<TextBox>(d, "textBoxCertificate").Text = cert;
-					OnBox(box => { importRefused = d.Visible; StandIn.Click(box, "OK"); });
+					StandIn.OnMessageBox(box => { importRefused = d.Visible; StandIn.Click(box, "OK"); });
 					StandIn.Click(d, "OK");
 					StandIn.Find<TextBox>(d, "textBoxPrivateKey").Text = key;
 					StandIn.Find<TextBox>(d, "textBoxCertificateName").Text = "imported";
@@ -188,14 +172,14 @@ namespace AFSAdmin.Tests
 				Assert.True(StandIn.Find<Button>(page, "buttonBuyNow").Visible);
 				string keyText = StandIn.Find<Label>(page, "labelKey").Text;
 
-				OnBox(input =>
+				StandIn.OnMessageBox(input =>
 				{
 					StartTests.All<TextBox>(input).Single().Text = "AAAA-BBBB-CCCC";
 					StandIn.Click(input, "OK");
 				});
 				StandIn.Click(page, "Activate licence key");
 				bool answered = false;
-				OnBox(answer => { answered = true; StandIn.Click(answer, "OK"); });
+				StandIn.OnMessageBox(answer => { answered = true; StandIn.Click(answer, "OK"); });
 				StandIn.Until(() => answered);
 				Assert.Contains("refused", form.GetStatusText());
 				Assert.Equal("Unlicensed trial", description.Text);

@@ -113,6 +113,26 @@ namespace AFSAdmin.Tests
 			timer.Start();
 		}
 
+		/// <summary>
+		/// Runs <paramref name="act"/> on the next modal box that is not one of the program's pages
+		/// or dialogs (a message or input box); disposing the timer returned gives up waiting.
+		/// </summary>
+		public static Timer OnMessageBox(Action<Form> act)
+		{
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && !(f is cclib.GUIPage));
+				if (box != null)
+				{
+					timer.Dispose();
+					box.BeginInvoke(act, box);
+				}
+			};
+			timer.Start();
+			return timer;
+		}
+
 		/// <summary>Clicks the button with this text on the next message box or dialog of type T.</summary>
 		public static void Click<T>(string text) where T : Form
 		{
