@@ -17,6 +17,7 @@ namespace afs
 		private const string cRegistryKey = @"Software\AFSAdmin";
 
 		private readonly SAFClientMainGUI mSAF = new SAFClientMainGUI();
+		private string mConnectedText;
 
 		public FormAFS()
 		{
@@ -25,14 +26,14 @@ namespace afs
 			var server = new ToolStripMenuItem("server");
 			server.DropDownItems.Add(xMenuItem("connectlocal", () => xConnect(mSAF.ConnectLocal())));
 			server.DropDownItems.Add(xMenuItem("connectremote", () => xConnect(mSAF.ConnectRemote())));
-			server.DropDownItems.Add(xMenuItem("disconnect", () => mSAF.Disconnect()));
+			server.DropDownItems.Add(xMenuItem("disconnect", () => xSent(mSAF.Disconnect())));
 			server.DropDownItems.Add(new ToolStripSeparator());
-			server.DropDownItems.Add(xMenuItem("activate", () => mSAF.Activate()));
-			server.DropDownItems.Add(xMenuItem("deactivate", () => mSAF.Deactivate()));
-			server.DropDownItems.Add(xMenuItem("reactivate", () => mSAF.Reactivate()));
-			server.DropDownItems.Add(xMenuItem("terminate", () => mSAF.Terminate()));
+			server.DropDownItems.Add(xMenuItem("activate", () => xSent(mSAF.Activate())));
+			server.DropDownItems.Add(xMenuItem("deactivate", () => xSent(mSAF.Deactivate())));
+			server.DropDownItems.Add(xMenuItem("reactivate", () => xSent(mSAF.Reactivate())));
+			server.DropDownItems.Add(xMenuItem("terminate", () => xSent(mSAF.Terminate())));
 			server.DropDownItems.Add(new ToolStripSeparator());
-			server.DropDownItems.Add(xMenuItem("verifyupdate", () => mSAF.VerifyUpdateAvailable()));
+			server.DropDownItems.Add(xMenuItem("verifyupdate", () => xSent(mSAF.VerifyUpdateAvailable())));
 			server.DropDownItems.Add(xMenuItem("downloadupdate", xDownloadUpdate));
 			mMenu.Items.Add(server);
 			AddZone(new ZoneStatus(this));
@@ -95,21 +96,30 @@ namespace afs
 			return new ToolStripMenuItem(key, null, (s, e) => action());
 		}
 
+		/// <summary>A failed connect leaves the window as after a disconnect, then shows why.</summary>
 		private void xConnect(bool sent)
 		{
 			if (!sent)
 			{
+				xHandleResult(SAFClientMainGUI.SAFACTION.DISCONNECT, true, "");
 				SAFMainAppClientIniter initer = mSAF.GetIniter();
 				string host = initer.Host.Length > 0 ? initer.Host : "127.0.0.1";
 				SetStatusText(TranslateLiteral("connectfailed") + " " + host + ":" + initer.Port);
 			}
 		}
 
+		/// <summary>A command that is not sent, for the client is not connected, says so.</summary>
+		private void xSent(bool sent)
+		{
+			if (!sent)
+				SetStatusText(TranslateLiteral("notconnected"));
+		}
+
 		private void xDownloadUpdate()
 		{
 			using (var dialog = new SaveFileDialog())
 				if (dialog.ShowDialog(this) == DialogResult.OK)
-					mSAF.DownloadUpdateAndDisconnect(new FilePath(dialog.FileName));
+					xSent(mSAF.DownloadUpdateAndDisconnect(new FilePath(dialog.FileName)));
 		}
 
 		/// <summary>Takes the replies that have arrived, on the window's thread.</summary>
@@ -125,13 +135,15 @@ namespace afs
 			if (connect && success)
 			{
 				SAFMainAppClientIniter initer = mSAF.GetIniter();
-				string host = action == SAFClientMainGUI.SAFACTION.CONNECTREMOTE ? initer.Host : "127.0.0.1";
-				SetStatusText(TranslateLiteral("connectedto") + " " + host + ":" + initer.Port);
+				string host = action == SAFClientMainGUI.SAFACTION.CONNECTREMOTE && initer.Host.Length > 0 ? initer.Host : "127.0.0.1";
+				mConnectedText = TranslateLiteral("connectedto") + " " + host + ":" + initer.Port;
 			}
-			else if (action == SAFClientMainGUI.SAFACTION.DISCONNECT && success)
+			if (action == SAFClientMainGUI.SAFACTION.DISCONNECT && success)
 				SetStatusText(TranslateLiteral("notconnected"));
 			else if (!success)
 				SetStatusText(TranslateLiteral(mSAF.sGetActionString(&action)) + ": " + error);
+			else
+				SetStatusText(mConnectedText);
 
 			foreach (GUIZone zone in Zones)
 				foreach (GUINode node in zone.Nodes)

@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -177,21 +179,39 @@ namespace afs
 		public static void xCopy(object target, object source)
 		{
 			object copy = xClone(source);
-			for (Type type = target.GetType(); type != null && type != typeof(object); type = type.BaseType)
-				foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					field.SetValue(target, field.GetValue(copy));
+			foreach (FieldInfo field in xFields(target.GetType()))
+				field.SetValue(target, field.GetValue(copy));
 		}
 
-		/// <summary>Whether two objects hold the same values.</summary>
+		/// <summary>Whether two objects hold the same values: lists by their items, the rest field by field.</summary>
 		public static bool xIsSame(object a, object b)
 		{
-			byte[] x = xSerialize(a), y = xSerialize(b);
-			if (x.Length != y.Length)
-				return false;
-			for (int i = 0; i < x.Length; i++)
-				if (x[i] != y[i])
+			if (a == null || b == null || a.GetType() != b.GetType())
+				return a == b;
+			if (a is string || a.GetType().IsPrimitive || a.GetType().IsEnum)
+				return a.Equals(b);
+			if (a is IList x)
+			{
+				var y = (IList)b;
+				if (x.Count != y.Count)
+					return false;
+				for (int i = 0; i < x.Count; i++)
+					if (!xIsSame(x[i], y[i]))
+						return false;
+				return true;
+			}
+			foreach (FieldInfo field in xFields(a.GetType()))
+				if (!xIsSame(field.GetValue(a), field.GetValue(b)))
 					return false;
 			return true;
+		}
+
+		/// <summary>The instance fields of the class and of its bases.</summary>
+		private static IEnumerable<FieldInfo> xFields(Type type)
+		{
+			for (; type != null && type != typeof(object); type = type.BaseType)
+				foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					yield return field;
 		}
 
 		private static object xClone(object source)

@@ -73,15 +73,18 @@ namespace afs
 			return mNet.Send(mCurrentAction, payload);
 		}
 
+		/// <summary>Opens a new session: what the last one had asked for is dropped.</summary>
 		private uint xConnect(string host)
 		{
+			mConnected = false;
+			mRequests.Clear();
 			if (mSAFIniter.Port <= 0 || !mNet.Open(host, mSAFIniter.Port))
 				return 0;
 			return xSend(new string[] { mSAFIniter.User, mSAFIniter.Password });
 		}
 
 		private uint xConnectLocal() { return xConnect("127.0.0.1"); }
-		private uint xConnectRemote() { return xConnect(mSAFIniter.Host); }
+		private uint xConnectRemote() { return xConnect(mSAFIniter.Host.Length > 0 ? mSAFIniter.Host : "127.0.0.1"); }
 		private uint xDisconnect() { return xSend(null); }
 		private uint xTerminate() { return xSend(null); }
 		private uint xActivate() { return xSend(null); }

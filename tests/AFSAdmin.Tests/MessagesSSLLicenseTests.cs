@@ -76,6 +76,25 @@ namespace AFSAdmin.Tests
 		}
 
 		[Fact]
+		public void MessageEditUndoneLeavesSaveOff()
+		{
+			using (var standIn = new StandIn())
+			using (FormAFS form = Open("NodeMessages", out GUIPage page))
+			{
+				var list = StandIn.Find<ListBox>(page, "listBoxMessages");
+				StandIn.Until(() => list.Items.Count > 1);
+				list.SelectedIndex = 1;
+				var text = StandIn.Find<TextBox>(page, "textBoxText");
+				string message = text.Text;
+				Button save = StartTests.All<Button>(form).Single(b => b.Text == "&Save");
+				text.Text = message + "!";
+				Assert.True(save.Enabled);
+				text.Text = message;
+				Assert.False(save.Enabled);
+			}
+		}
+
+		[Fact]
 		public void ResetWhileNotConnectedLeavesTheEmptyMessagesPage()
 		{
 			StandIn.SetConfig("AdminPort", "1");

@@ -17,6 +17,12 @@ namespace AFSAdmin.Tests
 			return saf;
 		}
 
+		private static void ClickServerItem(FormAFS form, string text)
+		{
+			var server = (System.Windows.Forms.ToolStripMenuItem)form.MainMenuStrip.Items[0];
+			server.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Single(i => i.Text == text).PerformClick();
+		}
+
 		[Fact]
 		public void ConnectsAndDisconnects()
 		{
@@ -43,10 +49,46 @@ namespace AFSAdmin.Tests
 					{
 						form.Show();
 						StandIn.Until(() => form.GetStatusText() == "Connected to localhost:" + standIn.Service.AdminPort);
-						var server = (System.Windows.Forms.ToolStripMenuItem)form.MainMenuStrip.Items[0];
-						server.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Single(i => i.Text == "Terminate").PerformClick();
+						ClickServerItem(form, "Terminate");
 						StandIn.Until(() => form.GetStatusText() == "Not connected");
 						Assert.True(standIn.Service.Terminated.WaitOne(5000));
+					}
+				}
+				finally
+				{
+					StandIn.SetConfig("AdminHost", "");
+				}
+			}
+		}
+
+		[Fact]
+		public void ConnectRemoteWithAnEmptyHostConnectsHereAndAFailedConnectShowsTheWindowDisconnected()
+		{
+			using (var standIn = new StandIn())
+			{
+				string port = ":" + standIn.Service.AdminPort;
+				using (var form = new FormAFS())
+				{
+					form.Show();
+					StandIn.Until(() => form.GetSAFSettings().IsConnected());
+					ClickServerItem(form, "Connect to the remote host");
+					Assert.Equal("Connected to 127.0.0.1" + port, form.GetStatusText());
+					StandIn.Until(() => form.GetSAFSettings().IsConnected());
+				}
+				StandIn.SetConfig("AdminHost", "nohost.invalid");
+				try
+				{
+					using (var form = new FormAFS())
+					{
+						form.Show();
+						ClickServerItem(form, "Connect to this machine");
+						form.SelectNode(StandIn.Node(form, "NodeFTP"));
+						var ports = StandIn.Find<System.Windows.Forms.TextBox>(form, "textBoxPorts");
+						StandIn.Until(() => ports.Enabled && ports.Text == standIn.FtpPort.ToString());
+						ClickServerItem(form, "Connect to the remote host");
+						Assert.False(form.GetSAFSettings().IsConnected());
+						Assert.False(ports.Enabled);
+						Assert.Equal("Could not connect to nohost.invalid" + port, form.GetStatusText());
 					}
 				}
 				finally

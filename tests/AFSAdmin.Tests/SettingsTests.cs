@@ -105,6 +105,23 @@ namespace AFSAdmin.Tests
 		}
 
 		[Fact]
+		public void SuccessAfterAFailureShowsTheConnectionAgain()
+		{
+			using (var standIn = new StandIn())
+			using (FormAFS form = Open())
+			{
+				var page = Select(form, "NodeAdmin", ACTION.RETRADMIN).Pages.OfType<PageAdmin>().Single();
+				TextBox user = StandIn.Find<TextBox>(page, "textBoxAdminUser");
+				user.Text = "";
+				FormButton(form, "&Save").PerformClick();
+				StandIn.Until(() => form.GetStatusText() == "Update admin settings: The admin user must not be empty.");
+				user.Text = "boss";
+				Save(form, ACTION.COMMITADMIN);
+				Assert.Equal("Connected to 127.0.0.1:" + standIn.Service.AdminPort, form.GetStatusText());
+			}
+		}
+
+		[Fact]
 		public void RestoreRetrievalAndResetReplaceEditsAndAnEmptiedBoxKeepsItsValue()
 		{
 			using (var standIn = new StandIn())
