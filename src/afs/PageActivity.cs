@@ -131,6 +131,15 @@ namespace afs
 			return series == 0 ? interval.logins : series == 1 ? interval.dataIn : interval.dataOut;
 		}
 
+		/// <summary>The series' largest value in the span.</summary>
+		private ulong xSeriesMax(int series)
+		{
+			ulong max = 0;
+			foreach (DataLogResults.Interval interval in mIntervals)
+				max = Math.Max(max, xValue(interval, series));
+			return max;
+		}
+
 		/// <summary>One row per series, each scaled to its own largest value; the interval under the mouse is shaded.</summary>
 		private void panelChart_Paint(object sender, PaintEventArgs e)
 		{
@@ -143,14 +152,12 @@ namespace afs
 			for (int series = 0; series < cSeriesKeys.Length; series++)
 			{
 				int top = series * rowHeight;
-				ulong max = 1;
-				foreach (DataLogResults.Interval interval in mIntervals)
-					max = Math.Max(max, xValue(interval, series));
+				ulong max = xSeriesMax(series);
 				using (var brush = new SolidBrush(cSeriesColors[series]))
 				{
 					for (int i = 0; i < count; i++)
 					{
-						int height = (int)(xValue(mIntervals[i], series) * (ulong)(rowHeight - 16) / max);
+						int height = (int)(xValue(mIntervals[i], series) * (ulong)(rowHeight - 16) / Math.Max(1, max));
 						int left = i * size.Width / count;
 						graphics.FillRectangle(brush, left, top + rowHeight - height, Math.Max(1, (i + 1) * size.Width / count - left - 1), height);
 					}

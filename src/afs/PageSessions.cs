@@ -255,10 +255,11 @@ namespace afs
 			mRetrievingOld = mSAFSessions.QueryOldSessions();
 		}
 
-		/// <summary>One row per session, live or closed, in the list's 13 columns.</summary>
+		/// <summary>One row per session, live or closed, in the list's 13 columns; the sessions selected stay selected.</summary>
 		private void xRetrievedMonResults()
 		{
 			xSetRetrieving(false);
+			List<string> selected = xSelectedSessionIDs().ConvertAll(id => id.id);
 			listViewSessions.BeginUpdate();
 			listViewSessions.Items.Clear();
 			var sessions = new List<NetServiceLiveStatus.Session>(mSAFSessions.GetLiveSessions().sessions);
@@ -266,11 +267,12 @@ namespace afs
 			foreach (NetServiceLiveStatus.Session session in sessions)
 			{
 				TimeSpan duration = (session.live ? DateTime.Now : session.endTime) - session.startTime;
-				listViewSessions.Items.Add(new ListViewItem(new string[] {
+				ListViewItem item = listViewSessions.Items.Add(new ListViewItem(new string[] {
 					session.startTime.ToString("yyyy-MM-dd HH:mm:ss"), duration.ToString(@"hh\:mm\:ss"), session.user, session.ipAddress,
 					session.action, session.detail, session.dataIn.ToString(), session.dataOut.ToString(), session.uploaded.ToString(),
 					session.downloaded.ToString(), session.deleted.ToString(), session.sessionID,
 					session.live ? "" : session.endTime.ToString("yyyy-MM-dd HH:mm:ss") }));
+				item.Selected = selected.Contains(session.sessionID);
 			}
 			listViewSessions.EndUpdate();
 		}

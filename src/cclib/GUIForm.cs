@@ -105,11 +105,14 @@ namespace cclib
 			return TranslateLiteral(key)?.Replace("&", "");
 		}
 
-		/// <summary>Translates a control's text and those of its children (not data boxes, not nested pages).</summary>
+		/// <summary>Translates a control's text, its context menu and those of its children (not data boxes, not nested pages).</summary>
 		public void Translate(Control control)
 		{
 			if (!(control is TextBoxBase || control is ListControl || control is UpDownBase))
 				control.Text = TranslateLiteral(control.Text);
+			if (control.ContextMenuStrip != null)
+				foreach (ToolStripItem item in control.ContextMenuStrip.Items)
+					Translate(item);
 			foreach (Control child in control.Controls)
 				if (!(child is GUIPage))
 					Translate(child);

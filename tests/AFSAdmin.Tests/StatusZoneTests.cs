@@ -224,6 +224,54 @@ namespace AFSAdmin.Tests
 			}
 		}
 
+		[Fact]
+		public void SessionsRefreshKeepsTheSelectedSessionSelected()
+		{
+			using (var standIn = new StandIn())
+			{
+				xCreateUser("alice");
+				using (TcpClient a = xLogin(standIn, "alice"), b = xLogin(standIn, "alice"))
+				using (FormAFS form = xOpen())
+				{
+					GUINode node = xSelect(form, "sessions");
+					ListView list = xFind<ListView>(node, "listViewSessions");
+					StandIn.Until(() => list.Items.Count == 2);
+					xRows(list).Single(r => r.SubItems[11].Text == "000002").Selected = true;
+					var arrived = new List<ACTION>();
+					form.SAFResult += (action, success) => arrived.Add(action);
+					node.xHandleTimer(2);
+					StandIn.Until(() => arrived.Contains(ACTION.RETRLIVESESSIONS) && arrived.Contains(ACTION.QUERYOLDSESSIONSRESULTS));
+					Assert.Equal(new[] { "000002" }, list.SelectedItems.Cast<ListViewItem>().Select(r => r.SubItems[11].Text));
+				}
+			}
+		}
+
+		[Fact]
+		public void SessionsContextMenuShowsEnglishText()
+		{
+			using (var form = new FormAFS())
+			{
+				ContextMenuStrip menu = xFind<ListView>(form.Zones.SelectMany(z => z.Nodes).Single(n => n.Name == "sessions"), "listViewSessions").ContextMenuStrip;
+				Assert.Equal(new[] { "View logs", "Stop transfers", "Stop all transfers", "Disconnect users", "Disconnect all users" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
+			}
+		}
+
+		[Fact]
+		public void ActivityOfAnEmptySpanHasZeroAsItsLargestValues()
+		{
+			using (var standIn = new StandIn())
+			using (FormAFS form = xOpen())
+			{
+				GUINode node = xSelect(form, "activity");
+				bool arrived = false;
+				form.SAFResult += (action, success) => arrived |= action == ACTION.QUERYACTIVITYRESULTS;
+				xCommit(xFind<ComboBox>(node, "comboBoxTimeSpan"), 2);
+				StandIn.Until(() => arrived);
+				MethodInfo largest = typeof(PageActivity).GetMethod("xSeriesMax", BindingFlags.Instance | BindingFlags.NonPublic);
+				Assert.Equal(new[] { 0UL, 0UL, 0UL }, new[] { 0, 1, 2 }.Select(series => (ulong)largest.Invoke(node.Pages[0], new object[] { series })));
+			}
+		}
+
 		/// <summary>
 		/// From the logs page's filters button: sets the dialog's log type, user and remote IP
 		/// boxes and presses <paramref name="button"/>; whether the user box was enabled, and the
