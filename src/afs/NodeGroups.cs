@@ -57,6 +57,8 @@ namespace afs {
 				case SAFClientMainGUI.SAFACTION.COMMITGROUP:
 				case SAFClientMainGUI.SAFACTION.DELETEGROUP:
 					mSAFSettings.RetrieveGroups(SAFSettings.GetPage(mSAFSettings.GetGroups()));
+					mSAFSettings.RetrieveGroupsAll();
+					mSAFSettings.SaveGroups();
 					break;
 			}
 		}

@@ -118,6 +118,7 @@ namespace afs
                 case SAFClientMainGUI.SAFACTION.COMMITUSER:
                 case SAFClientMainGUI.SAFACTION.DELETEUSER:
                     mSAFSettings.RetrieveUsers(SAFSettings.GetPage(mSAFSettings.GetUsers()));
+                    mSAFSettings.SaveUsers();
                     break;
             }
         }

@@ -138,7 +138,12 @@ namespace afs
 
         private void buttonBuyNow_Click(object sender, EventArgs e)
         {
-            Process.Start(ConfigurationManager.AppSettings["PurchaseAddress"]);
+            string address = ConfigurationManager.AppSettings["PurchaseAddress"];
+            // Mono on Linux takes a web address for a file name: the desktop's opener hands it to the browser.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", address);
+            else
+                Process.Start(address);
         }
 
         #endregion //member functions

@@ -307,6 +307,69 @@ namespace AFSAdmin.Tests
 		}
 
 		[Fact]
+		public void SavedAccountsAreListedAgainAfterTheStandInRestartsWithItsDataFile()
+		{
+			string data = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dat");
+			try
+			{
+				using (var standIn = new StandIn(dataFile: data))
+				using (var window = new Window())
+				{
+					window.Select(window.Groups);
+					StandIn.OnDialog<FormAccountDetail>(d =>
+					{
+						Find<TextBox>(d, "textBoxGroup").Text = "staff";
+						StandIn.Click(d, "OK");
+					});
+					Assert.True(window.Await(ACTION.SAVEGROUPS, () => Press(Find<Button>(window.Form, "buttonAdd"))));
+					window.Select(window.Users);
+					StandIn.OnDialog<FormAccountDetail>(d =>
+					{
+						Find<TextBox>(d, "textBoxUser").Text = "carol";
+						Find<TextBox>(d, "textBoxPassword").Text = "secret";
+						StandIn.Click(d, "OK");
+					});
+					Assert.True(window.Await(ACTION.SAVEUSERS, () => Press(Find<Button>(window.Form, "buttonAdd"))));
+				}
+				using (var standIn = new StandIn(dataFile: data))
+				using (var window = new Window())
+				{
+					Assert.Equal(new[] { "staff" }, window.Select(window.Groups).Items.Cast<string>());
+					Assert.Equal(new[] { "carol" }, window.Select(window.Users).Items.Cast<string>());
+					Assert.Equal("230", FtpLogin(standIn, "carol", "secret"));
+				}
+			}
+			finally
+			{
+				File.Delete(data);
+			}
+		}
+
+		[Fact]
+		public void NewGroupIsOfferedAtOnceInTheAccountDialog()
+		{
+			using (var standIn = new StandIn())
+			using (var window = new Window())
+			{
+				window.Select(window.Groups);
+				StandIn.OnDialog<FormAccountDetail>(d =>
+				{
+					Find<TextBox>(d, "textBoxGroup").Text = "staff";
+					StandIn.Click(d, "OK");
+				});
+				Assert.True(window.Await(ACTION.RETRGROUPSALL, () => Press(Find<Button>(window.Form, "buttonAdd"))));
+				string[] offered = null;
+				StandIn.OnDialog<FormAccountDetail>(d =>
+				{
+					offered = Find<ComboBox>(d, "comboBoxPartOfGroup").Items.Cast<string>().ToArray();
+					StandIn.Click(d, "Cancel");
+				});
+				Press(Find<Button>(window.Form, "buttonAdd"));
+				Assert.Equal(new[] { "staff" }, offered);
+			}
+		}
+
+		[Fact]
 		public void RefusesAVirtualFolderNameTheAccountHasAndAnEmptyUserName()
 		{
 			using (var standIn = new StandIn())

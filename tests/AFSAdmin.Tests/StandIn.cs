@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -16,10 +17,17 @@ namespace AFSAdmin.Tests
 	/// <summary>The stand-in server on a free loopback port, with the client's config pointed at it.</summary>
 	public sealed class StandIn : IDisposable
 	{
-		/// <summary>Starts the stand-in; its FTP listener is moved to a free port, FtpPort.</summary>
-		public StandIn(string adminPassword = "admin")
+		private readonly string mOwnDataFile;
+
+		/// <summary>
+		/// Starts the stand-in with the data file given, or with a new one of its own; its FTP
+		/// listener is moved to a free port, FtpPort.
+		/// </summary>
+		public StandIn(string adminPassword = "admin", string dataFile = null)
 		{
-			Service = new AdminService(null);
+			if (dataFile == null)
+				dataFile = mOwnDataFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dat");
+			Service = new AdminService(dataFile);
 			Service.Start(0);
 			SetConfig("AdminHost", "");
 			SetConfig("AdminPort", Service.AdminPort.ToString());
@@ -178,6 +186,8 @@ namespace AFSAdmin.Tests
 		public void Dispose()
 		{
 			Service.Stop();
+			if (mOwnDataFile != null)
+				File.Delete(mOwnDataFile);
 		}
 	}
 }
