@@ -92,19 +92,7 @@ namespace afs
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            string name = this.textBoxCertificateName.Text.Trim();
-            // The certificate name and the common name are required, and the name must be new.
-            if (name.Length == 0 || this.textBoxCommonName.Text.Trim().Length == 0)
-            {
-                MessageBox.Show(this, this.mForm.TranslateLiteralNoShortcutKeys("sslcertificaterequiredfields"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                return;
-            }
-            if (this.mSSLCerts.certs.Any(cert => string.Equals(cert.name, name, StringComparison.OrdinalIgnoreCase)))
-            {
-                MessageBox.Show(this, this.mForm.TranslateLiteralNoShortcutKeys("sslcertificatenameexists") + " " + name, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                return;
-            }
-            this.mSSLCertCreate.name = name;
+            this.mSSLCertCreate.name = this.textBoxCertificateName.Text.Trim();
             this.mSSLCertCreate.commonName = this.textBoxCommonName.Text.Trim();
             this.mSSLCertCreate.emailAddress = this.textBoxEmailAddress.Text.Trim();
             this.mSSLCertCreate.organization = this.textBoxOrganization.Text.Trim();

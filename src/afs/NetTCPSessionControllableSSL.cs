@@ -21,11 +21,6 @@ namespace afs
 		private HWND__ mHook;
 		private uint mHookMsg;
 
-		public bool IsOpen
-		{
-			get { lock (mLock) return mClient != null; }
-		}
-
 		/// <summary>Connects; false when the host does not answer.</summary>
 		public bool Open(string host, int port)
 		{

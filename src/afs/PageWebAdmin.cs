@@ -91,10 +91,6 @@ namespace afs
         private void checkBoxWebAdmin_CheckedChanged(object sender, EventArgs e)
         {
             CheckOrRadioItemChanged();
-            // The switch turns the node's other pages on or off too.
-            foreach (cclib.GUIPage page in mNode.Pages)
-                if (page != this)
-                    page.xApplyDisablations();
         }
         private void checkBoxSSL_CheckedChanged(object sender, EventArgs e)
         {

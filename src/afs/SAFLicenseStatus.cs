@@ -8,7 +8,6 @@ namespace afs
 	{
 		public string key = "";
 		public string description = "";
-		public bool licensed;
 		public bool trial;
 		public bool expired;
 		public bool featureEnabled;

@@ -9,10 +9,6 @@ namespace cclib
 	/// </summary>
 	public class GUIFormPopup : GUIPage
 	{
-		public GUIFormPopup()
-		{
-		}
-
 		public GUIFormPopup(GUIForm form, GUINode node)
 			: base(form, node)
 		{

@@ -16,7 +16,6 @@ namespace cclib
 			Name = name;
 			ImageSelected = imgSelected;
 			ImageNone = imgNone;
-			ImageHover = imgHover;
 			ResetAllowed = true;
 		}
 
@@ -27,8 +26,6 @@ namespace cclib
 		public string ImageSelected { get; }
 
 		public string ImageNone { get; }
-
-		public string ImageHover { get; }
 
 		public bool ResetAllowed { get; private set; }
 

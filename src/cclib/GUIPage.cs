@@ -21,10 +21,6 @@ namespace cclib
 		/// <summary>True once the settings have been shown on the page.</summary>
 		protected bool mUpdatedToPage;
 
-		public GUIPage()
-		{
-		}
-
 		public GUIPage(GUIForm form, GUINode node)
 		{
 			mGUIForm = form;
@@ -32,8 +28,6 @@ namespace cclib
 			TopLevel = false;
 			FormBorderStyle = FormBorderStyle.None;
 		}
-
-		public GUIForm GUIForm => mGUIForm;
 
 		internal bool xIsUpdatedToPage => mUpdatedToPage;
 
@@ -83,7 +77,7 @@ namespace cclib
 
 		/// <summary>
 		/// A check box or radio button changed: its value goes to the settings and the controls
-		/// that depend on it follow.
+		/// that depend on it follow, on the node's other pages too.
 		/// </summary>
 		public void CheckOrRadioItemChanged()
 		{
@@ -91,6 +85,9 @@ namespace cclib
 				return;
 			xRetrieveSettingsFromPage();
 			xApplyDisablations();
+			foreach (GUIPage page in mGUINode.Pages)
+				if (page != this && page.xIsUpdatedToPage)
+					page.xApplyDisablations();
 			mGUIForm.xPageEdited(this);
 		}
 

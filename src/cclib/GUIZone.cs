@@ -12,11 +12,8 @@ namespace cclib
 
 		public GUIZone(GUIForm form, string name)
 		{
-			Form = form;
 			Name = name;
 		}
-
-		public GUIForm Form { get; }
 
 		public string Name { get; }
 

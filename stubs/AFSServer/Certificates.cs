@@ -163,7 +163,7 @@ namespace AFSServer
 
 		private static SAFLicenseStatus xLicenseStatus()
 		{
-			return new SAFLicenseStatus { description = "Unlicensed trial", trial = true, licensed = false, featureEnabled = true };
+			return new SAFLicenseStatus { description = "Unlicensed trial", trial = true, featureEnabled = true };
 		}
 
 		private Reply xCheckLicenseKeys(SAFLicenseKeys keys)

@@ -121,17 +121,17 @@ namespace AFSAdmin.Tests
 
 				foreach (string name in new[] { "", "SITE" })
 				{
-					bool refused = false;
 					StandIn.OnDialog<FormSSLCertificateCreate>(d =>
 					{
 						StandIn.Find<TextBox>(d, "textBoxCertificateName").Text = name;
 						StandIn.Find<TextBox>(d, "textBoxCommonName").Text = "other.example";
-						StandIn.OnMessageBox(box => { refused = d.Visible; StandIn.Click(box, "OK"); });
 						StandIn.Click(d, "OK");
-						StandIn.Click(d, "Cancel");
 					});
+					Func<bool> refused = Arrives(form, ACTION.CREATESSLCERTCREATE);
 					StandIn.Click(page, "Create");
-					Assert.True(refused);
+					StandIn.Until(refused);
+					Assert.Contains(name == "" ? "needs a name" : "already exists", form.GetStatusText());
+					Assert.Single(list.Items);
 				}
 
 				bool importRefused = false;

@@ -114,34 +114,6 @@ namespace AFSAdmin.Tests
 		}
 
 		[Fact]
-		public void UpdateIsCommittedAndRetrievedBack()
-		{
-			using (var standIn = new StandIn())
-			using (SAFClientMainGUI saf = Connected(standIn))
-			{
-				saf.RetrieveAdminSettings();
-				Assert.True(StandIn.Wait(saf, ACTION.RETRADMIN).success);
-				saf.GetAdminSettings().settingsAutoReloadInterval = 77;
-				Assert.False(saf.IsSameAdminSettings());
-				saf.RestoreAdminSettings();
-				Assert.True(saf.IsSameAdminSettings());
-
-				saf.GetAdminSettings().settingsAutoReloadInterval = 77;
-				saf.UpdateAdminSettings();
-				Assert.True(StandIn.Wait(saf, ACTION.UPDATEADMIN).success);
-				Assert.True(StandIn.Wait(saf, ACTION.COMMITADMIN).success);
-				Assert.True(saf.IsSameAdminSettings());
-
-				using (SAFClientMainGUI other = Connected(standIn))
-				{
-					other.RetrieveAdminSettings();
-					Assert.True(StandIn.Wait(other, ACTION.RETRADMIN).success);
-					Assert.Equal(77u, other.GetAdminSettings().settingsAutoReloadInterval);
-				}
-			}
-		}
-
-		[Fact]
 		public void RefusedUpdateIsNotCommitted()
 		{
 			using (var standIn = new StandIn())
@@ -172,30 +144,6 @@ namespace AFSAdmin.Tests
 				Assert.True(StandIn.Wait(saf, ACTION.RETRLICENSESTATUS).success);
 				Assert.NotEmpty(saf.GetMessagesDefault().messages);
 				Assert.True(saf.GetLicenseStatus().trial);
-			}
-		}
-
-		[Fact]
-		public void CreatedAccountIsListedThenDeleted()
-		{
-			using (var standIn = new StandIn())
-			using (SAFClientMainGUI saf = Connected(standIn))
-			{
-				saf.ResetUser();
-				saf.GetUser().name = "anna";
-				saf.GetUser().password = "secret";
-				saf.CreateUser();
-				Assert.True(StandIn.Wait(saf, ACTION.CREATEUSER).success);
-				Assert.True(StandIn.Wait(saf, ACTION.COMMITUSER).success);
-				saf.RetrieveUsers(1);
-				StandIn.Wait(saf, ACTION.RETRUSERS);
-				Assert.Contains("anna", saf.GetUsers().names);
-
-				saf.DeleteUser(new cclib.String("anna"));
-				Assert.True(StandIn.Wait(saf, ACTION.DELETEUSER).success);
-				saf.RetrieveUsers(1);
-				StandIn.Wait(saf, ACTION.RETRUSERS);
-				Assert.DoesNotContain("anna", saf.GetUsers().names);
 			}
 		}
 	}

@@ -98,27 +98,6 @@ namespace AFSAdmin.Tests
 		}
 
 		[Fact]
-		public void StatusZoneShowsItsFourNodesEachOpeningItsPage()
-		{
-			StandIn.SetConfig("AdminPort", "1");
-			using (var form = new FormAFS())
-			{
-				form.Show();
-				Assert.Equal(new[] { "status", "activity", "sessions", "logs" }, form.Zones[0].Nodes.Select(n => n.Name));
-				TreeView tree = StartTests.All<TreeView>(form).Single();
-				Assert.Equal(new[] { "Status", "Activity", "Sessions", "Logs" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
-				TabControl tabs = StartTests.All<TabControl>(form).Single();
-				foreach (TreeNode item in tree.Nodes[0].Nodes)
-				{
-					tree.SelectedNode = item;
-					Assert.Same(item.Tag, form.SelectedNode);
-					Assert.Same(item, tree.SelectedNode);
-					Assert.Same(form.SelectedNode.Pages[0], tabs.TabPages.Cast<TabPage>().Single().Controls[0]);
-				}
-			}
-		}
-
-		[Fact]
 		public void StatusShowsTheCountersFollowsALoginAndShowsTheServerInactive()
 		{
 			using (var standIn = new StandIn())

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using afs;
@@ -15,6 +16,16 @@ namespace AFSAdmin.Tests
 			using (var standIn = new StandIn())
 			using (var form = new FormAFS())
 			{
+				StandIn.FtpGreeting(standIn.FtpPort);
+				using (var saf = new SAFClientMainGUI())
+				{
+					saf.ConnectLocal();
+					StandIn.Wait(saf, SAFClientMainGUI.SAFACTION.CONNECTLOCAL);
+					saf.GetSSLCertCreate().name = saf.GetSSLCertCreate().commonName = "site";
+					saf.GetSSLCertCreate().expiry = DateTime.Today.AddYears(1);
+					saf.CreateSSLCertCreate();
+					StandIn.Wait(saf, SAFClientMainGUI.SAFACTION.COMMITSSLCERTCREATE);
+				}
 				form.Show();
 				StandIn.Until(() => form.GetSAFSettings().IsConnected());
 				TreeView navigation = StartTests.All<TreeView>(form).Single();
@@ -25,8 +36,14 @@ namespace AFSAdmin.Tests
 				var filled = new Dictionary<string, Func<bool>>
 				{
 					["Status"] = () => StandIn.Find<Control>(form, "labelServerStatusText").Text == "Active",
-					["Activity"] = () => true,
-					["Sessions"] = () => true,
+					["Activity"] = () =>
+					{
+						Control chart = StandIn.Find<Control>(form, "panelChart");
+						Cursor.Position = chart.PointToScreen(new Point(2, 20));
+						form.SelectedNode.xHandleTimer(1);
+						return StandIn.Find<Control>(form, "labelInterval").Text.Length > 0;
+					},
+					["Sessions"] = () => ((ListView)StandIn.Find<Control>(form, "listViewSessions")).Items.Count > 0,
 					["Logs"] = () => StandIn.Find<Control>(form, "buttonRefresh").Enabled,
 					["Admin"] = () => StandIn.Find<Control>(form, "textBoxAdminUser").Text == "admin",
 					["FTP"] = () => StandIn.Find<Control>(form, "textBoxPorts").Text == standIn.FtpPort.ToString(),
@@ -34,7 +51,7 @@ namespace AFSAdmin.Tests
 					["Users"] = () => StandIn.Find<Control>(form, "labelPage").Text.Length > 0,
 					["Groups"] = () => StandIn.Find<Control>(form, "labelPage").Text.Length > 0,
 					["Messages"] = () => ((ListBox)StandIn.Find<Control>(form, "listBoxMessages")).Items.Count > 0,
-					["SSL"] = () => true,
+					["SSL"] = () => ((ListView)StandIn.Find<Control>(form, "listViewSSLCertificates")).Items.Count > 0,
 					["Licence"] = () => StandIn.Find<Control>(form, "labelDescription").Text == "Unlicensed trial",
 				};
 				foreach (TreeNode zone in navigation.Nodes)
