@@ -143,6 +143,18 @@ namespace AFSAdmin.Tests
 			}
 		}
 
+		/// <summary>Adds a group through the Groups node's Add dialog; whether <paramref name="awaited"/>, which follows it, succeeded.</summary>
+		private static bool AddGroup(Window window, string name, ACTION awaited)
+		{
+			window.Select(window.Groups);
+			StandIn.OnDialog<FormAccountDetail>(d =>
+			{
+				Find<TextBox>(d, "textBoxGroup").Text = name;
+				StandIn.Click(d, "OK");
+			});
+			return window.Await(awaited, () => Press(Find<Button>(window.Form, "buttonAdd")));
+		}
+
 		/// <summary>The account as the stand-in holds it, or null.</summary>
 		private static AccountDetail Held(bool user, string name)
 		{
@@ -191,14 +203,8 @@ namespace AFSAdmin.Tests
 			using (var standIn = new StandIn())
 			using (var window = new Window())
 			{
-				ListBox groups = window.Select(window.Groups);
-				StandIn.OnDialog<FormAccountDetail>(d =>
-				{
-					Find<TextBox>(d, "textBoxGroup").Text = "staff";
-					StandIn.Click(d, "OK");
-				});
-				window.Await(ACTION.COMMITGROUP, () => Press(Find<Button>(window.Form, "buttonAdd")));
-				StandIn.Until(() => groups.Items.Contains("staff"));
+				AddGroup(window, "staff", ACTION.COMMITGROUP);
+				StandIn.Until(() => Find<ListBox>(window.Form, "listBoxUsersGroups").Items.Contains("staff"));
 
 				ListBox users = window.Select(window.Users);
 				StandIn.OnDialog<FormAccountDetail>(d =>
@@ -315,13 +321,7 @@ namespace AFSAdmin.Tests
 				using (var standIn = new StandIn(dataFile: data))
 				using (var window = new Window())
 				{
-					window.Select(window.Groups);
-					StandIn.OnDialog<FormAccountDetail>(d =>
-					{
-						Find<TextBox>(d, "textBoxGroup").Text = "staff";
-						StandIn.Click(d, "OK");
-					});
-					Assert.True(window.Await(ACTION.SAVEGROUPS, () => Press(Find<Button>(window.Form, "buttonAdd"))));
+					Assert.True(AddGroup(window, "staff", ACTION.SAVEGROUPS));
 					window.Select(window.Users);
 					StandIn.OnDialog<FormAccountDetail>(d =>
 					{
@@ -351,13 +351,7 @@ namespace AFSAdmin.Tests
 			using (var standIn = new StandIn())
 			using (var window = new Window())
 			{
-				window.Select(window.Groups);
-				StandIn.OnDialog<FormAccountDetail>(d =>
-				{
-					Find<TextBox>(d, "textBoxGroup").Text = "staff";
-					StandIn.Click(d, "OK");
-				});
-				Assert.True(window.Await(ACTION.RETRGROUPSALL, () => Press(Find<Button>(window.Form, "buttonAdd"))));
+				Assert.True(AddGroup(window, "staff", ACTION.RETRGROUPSALL));
 				string[] offered = null;
 				StandIn.OnDialog<FormAccountDetail>(d =>
 				{
