@@ -103,7 +103,7 @@ namespace afs
 			{
 				xHandleResult(SAFClientMainGUI.SAFACTION.DISCONNECT, true, "");
 				SAFMainAppClientIniter initer = mSAF.GetIniter();
-				string host = initer.Host.Length > 0 ? initer.Host : "127.0.0.1";
+				string host = initer.RemoteHost;
 				SetStatusText(TranslateLiteral("connectfailed") + " " + host + ":" + initer.Port);
 			}
 		}
@@ -135,7 +135,7 @@ namespace afs
 			if (connect && success)
 			{
 				SAFMainAppClientIniter initer = mSAF.GetIniter();
-				string host = action == SAFClientMainGUI.SAFACTION.CONNECTREMOTE && initer.Host.Length > 0 ? initer.Host : "127.0.0.1";
+				string host = action == SAFClientMainGUI.SAFACTION.CONNECTREMOTE ? initer.RemoteHost : "127.0.0.1";
 				mConnectedText = TranslateLiteral("connectedto") + " " + host + ":" + initer.Port;
 			}
 			if (action == SAFClientMainGUI.SAFACTION.DISCONNECT && success)

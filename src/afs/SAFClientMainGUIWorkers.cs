@@ -84,7 +84,7 @@ namespace afs
 		}
 
 		private uint xConnectLocal() { return xConnect("127.0.0.1"); }
-		private uint xConnectRemote() { return xConnect(mSAFIniter.Host.Length > 0 ? mSAFIniter.Host : "127.0.0.1"); }
+		private uint xConnectRemote() { return xConnect(mSAFIniter.RemoteHost); }
 		private uint xDisconnect() { return xSend(null); }
 		private uint xTerminate() { return xSend(null); }
 		private uint xActivate() { return xSend(null); }

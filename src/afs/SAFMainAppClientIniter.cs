@@ -20,6 +20,9 @@ namespace afs
 
 		public string Host { get; }
 
+		/// <summary>The host ConnectRemote reaches: the configured one, or this machine when none is.</summary>
+		public string RemoteHost => Host.Length > 0 ? Host : "127.0.0.1";
+
 		public int Port { get; }
 
 		public string User { get; }
