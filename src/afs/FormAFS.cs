@@ -24,8 +24,8 @@ namespace afs
 			Name = "FormAFS";
 			Text = "afsadmin";
 			var server = new ToolStripMenuItem("server");
-			server.DropDownItems.Add(xMenuItem("connectlocal", () => xConnect(mSAF.ConnectLocal())));
-			server.DropDownItems.Add(xMenuItem("connectremote", () => xConnect(mSAF.ConnectRemote())));
+			server.DropDownItems.Add(xMenuItem("connectlocal", () => xConnect(false)));
+			server.DropDownItems.Add(xMenuItem("connectremote", () => xConnect(true)));
 			server.DropDownItems.Add(xMenuItem("disconnect", () => xSent(mSAF.Disconnect())));
 			server.DropDownItems.Add(new ToolStripSeparator());
 			server.DropDownItems.Add(xMenuItem("activate", () => xSent(mSAF.Activate())));
@@ -73,7 +73,7 @@ namespace afs
 			base.OnLoad(e);
 			mSAF.SetHookModeOn(new HWND__(this, xHandleMessage), cMsgSAFResult);
 			StartTimers();
-			xConnect(mSAF.GetIniter().Host.Length > 0 ? mSAF.ConnectRemote() : mSAF.ConnectLocal());
+			xConnect(mSAF.GetIniter().Host.Length > 0);
 		}
 
 		protected override void OnFormClosed(FormClosedEventArgs e)
@@ -96,14 +96,14 @@ namespace afs
 			return new ToolStripMenuItem(key, null, (s, e) => action());
 		}
 
-		/// <summary>A failed connect leaves the window as after a disconnect, then shows why.</summary>
-		private void xConnect(bool sent)
+		/// <summary>A failed connect leaves the window as after a disconnect, then names the host tried.</summary>
+		private void xConnect(bool remote)
 		{
-			if (!sent)
+			if (!(remote ? mSAF.ConnectRemote() : mSAF.ConnectLocal()))
 			{
 				xHandleResult(SAFClientMainGUI.SAFACTION.DISCONNECT, true, "");
 				SAFMainAppClientIniter initer = mSAF.GetIniter();
-				string host = initer.RemoteHost;
+				string host = remote ? initer.RemoteHost : "127.0.0.1";
 				SetStatusText(TranslateLiteral("connectfailed") + " " + host + ":" + initer.Port);
 			}
 		}
@@ -142,7 +142,7 @@ namespace afs
 				SetStatusText(TranslateLiteral("notconnected"));
 			else if (!success)
 				SetStatusText(TranslateLiteral(mSAF.sGetActionString(&action)) + ": " + error);
-			else
+			else if (!action.ToString().StartsWith("RETR") && !action.ToString().StartsWith("QUERY"))
 				SetStatusText(mConnectedText);
 
 			foreach (GUIZone zone in Zones)

@@ -483,7 +483,7 @@ namespace afs
 			// linkLabelPageLast
 			// 
 			this.linkLabelPageLast.AutoSize = true;
-			this.linkLabelPageLast.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.linkLabelPageLast.Anchor = System.Windows.Forms.AnchorStyles.Right;
 			this.linkLabelPageLast.Location = new System.Drawing.Point(499, 0);
 			this.linkLabelPageLast.Name = "linkLabelPageLast";
 			this.linkLabelPageLast.Size = new System.Drawing.Size(64, 19);
@@ -496,7 +496,7 @@ namespace afs
 			// linkLabelPageNext
 			// 
 			this.linkLabelPageNext.AutoSize = true;
-			this.linkLabelPageNext.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.linkLabelPageNext.Anchor = System.Windows.Forms.AnchorStyles.Right;
 			this.linkLabelPageNext.Location = new System.Drawing.Point(399, 0);
 			this.linkLabelPageNext.Name = "linkLabelPageNext";
 			this.linkLabelPageNext.Size = new System.Drawing.Size(94, 19);

@@ -115,6 +115,8 @@ namespace AFSAdmin.Tests
 				user.Text = "";
 				FormButton(form, "&Save").PerformClick();
 				StandIn.Until(() => form.GetStatusText() == "Update admin settings: The admin user must not be empty.");
+				Await(form, ACTION.RETRSTATUS, () => form.GetSAFSettings().RetrieveStatus());
+				Assert.Equal("Update admin settings: The admin user must not be empty.", form.GetStatusText());
 				user.Text = "boss";
 				Save(form, ACTION.COMMITADMIN);
 				Assert.Equal("Connected to 127.0.0.1:" + standIn.Service.AdminPort, form.GetStatusText());
