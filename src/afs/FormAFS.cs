@@ -102,10 +102,15 @@ namespace afs
 			if (!(remote ? mSAF.ConnectRemote() : mSAF.ConnectLocal()))
 			{
 				xHandleResult(SAFClientMainGUI.SAFACTION.DISCONNECT, true, "");
-				SAFMainAppClientIniter initer = mSAF.GetIniter();
-				string host = remote ? initer.RemoteHost : "127.0.0.1";
-				SetStatusText(TranslateLiteral("connectfailed") + " " + host + ":" + initer.Port);
+				SetStatusText(TranslateLiteral("connectfailed") + " " + xAddress(remote));
 			}
+		}
+
+		/// <summary>The host and port a connect to the remote host, or to this machine, tries.</summary>
+		private string xAddress(bool remote)
+		{
+			SAFMainAppClientIniter initer = mSAF.GetIniter();
+			return (remote ? initer.RemoteHost : SAFMainAppClientIniter.LocalHost) + ":" + initer.Port;
 		}
 
 		/// <summary>A command that is not sent, for the client is not connected, says so.</summary>
@@ -133,11 +138,7 @@ namespace afs
 		{
 			bool connect = action == SAFClientMainGUI.SAFACTION.CONNECTLOCAL || action == SAFClientMainGUI.SAFACTION.CONNECTREMOTE;
 			if (connect && success)
-			{
-				SAFMainAppClientIniter initer = mSAF.GetIniter();
-				string host = action == SAFClientMainGUI.SAFACTION.CONNECTREMOTE ? initer.RemoteHost : "127.0.0.1";
-				mConnectedText = TranslateLiteral("connectedto") + " " + host + ":" + initer.Port;
-			}
+				mConnectedText = TranslateLiteral("connectedto") + " " + xAddress(action == SAFClientMainGUI.SAFACTION.CONNECTREMOTE);
 			if (action == SAFClientMainGUI.SAFACTION.DISCONNECT && success)
 				SetStatusText(TranslateLiteral("notconnected"));
 			else if (!success)

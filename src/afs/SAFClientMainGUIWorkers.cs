@@ -83,7 +83,7 @@ namespace afs
 			return xSend(new string[] { mSAFIniter.User, mSAFIniter.Password });
 		}
 
-		private uint xConnectLocal() { return xConnect("127.0.0.1"); }
+		private uint xConnectLocal() { return xConnect(SAFMainAppClientIniter.LocalHost); }
 		private uint xConnectRemote() { return xConnect(mSAFIniter.RemoteHost); }
 		private uint xDisconnect() { return xSend(null); }
 		private uint xTerminate() { return xSend(null); }

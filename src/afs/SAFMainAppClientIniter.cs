@@ -18,10 +18,13 @@ namespace afs
 			Password = settings["AdminPassword"]?.Value ?? "";
 		}
 
+		/// <summary>This machine, which ConnectLocal reaches.</summary>
+		public const string LocalHost = "127.0.0.1";
+
 		public string Host { get; }
 
 		/// <summary>The host ConnectRemote reaches: the configured one, or this machine when none is.</summary>
-		public string RemoteHost => Host.Length > 0 ? Host : "127.0.0.1";
+		public string RemoteHost => Host.Length > 0 ? Host : LocalHost;
 
 		public int Port { get; }
 
