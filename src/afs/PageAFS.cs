@@ -31,6 +31,15 @@ namespace afs
 			mSAFLogs = form.GetSAFLogs();
 		}
 
+		/// <summary>Lists the server's certificates as last retrieved, and selects the settings' one.</summary>
+		protected static void xShowSSLCertificates(ComboBox box, SAFSSLCertList certs, string selected)
+		{
+			box.Items.Clear();
+			foreach (SAFSSLCertList.Cert cert in certs.certs)
+				box.Items.Add(cert.name);
+			box.SelectedItem = selected;
+		}
+
 		private void eys()
 		{
 		}

@@ -98,10 +98,7 @@ namespace afs
 			checkBoxSSLExplicit.Checked = mSettings.sslExplicit;
 			checkBoxSSLImplicit.Checked = mSettings.sslImplicit;
 			textBoxSSLPorts.Text = mSettings.sslPorts;
-			comboBoxSSLCertificate.Items.Clear();
-			foreach (SAFSSLCertList.Cert cert in mSSLCerts.certs)
-				comboBoxSSLCertificate.Items.Add(cert.name);
-			comboBoxSSLCertificate.SelectedItem = mSettings.sslCertificate;
+			xShowSSLCertificates(comboBoxSSLCertificate, mSSLCerts, mSettings.sslCertificate);
 			comboBoxSSLMode.SelectedIndex = (int)mSettings.sslMode;
 		}
 

@@ -47,10 +47,7 @@ namespace afs
             textBoxPorts.Text = mSettings.ports;
             checkBoxSSL.Checked = mSettings.ssl;
             textBoxSSLPorts.Text = mSettings.sslPorts;
-            comboBoxSSLCertificate.Items.Clear();
-            foreach (SAFSSLCertList.Cert cert in mSSLCerts.certs)
-                comboBoxSSLCertificate.Items.Add(cert.name);
-            comboBoxSSLCertificate.SelectedItem = mSettings.sslCertificate;
+            xShowSSLCertificates(comboBoxSSLCertificate, mSSLCerts, mSettings.sslCertificate);
             checkBoxLimitToFolder.Checked = mSettings.limitToFolder;
             textBoxLimitToFolder.Text = mSettings.limitToFolderPath;
         }
