@@ -253,7 +253,7 @@ namespace afs
 			this.listBoxErrors.IntegralHeight = false;
 			this.listBoxErrors.Location = new global::System.Drawing.Point(3, 153);
 			this.listBoxErrors.Name = "listBoxErrors";
-			this.listBoxErrors.SelectionMode = SelectionMode.None;
+			this.listBoxErrors.SelectionMode = SelectionMode.One;
 			this.listBoxErrors.Size = new global::System.Drawing.Size(576, 229);
 			this.listBoxErrors.TabIndex = 4;
 			this.listBoxErrors.SelectedIndexChanged += new EventHandler(this.listBoxErrors_SelectedIndexChanged);

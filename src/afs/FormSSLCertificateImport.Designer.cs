@@ -171,9 +171,9 @@ namespace afs
       this.tableLayoutPanelButtons.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33444F));
       this.tableLayoutPanelButtons.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33444F));
       this.tableLayoutPanelButtons.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33111F));
-      this.tableLayoutPanelButtons.Controls.Add(this.buttonCancel, 0, 0);
+      this.tableLayoutPanelButtons.Controls.Add(this.buttonCancel, 1, 0);
       this.tableLayoutPanelButtons.Controls.Add(this.buttonOK, 0, 0);
-      this.tableLayoutPanelButtons.Controls.Add(this.buttonHelp, 1, 0);
+      this.tableLayoutPanelButtons.Controls.Add(this.buttonHelp, 2, 0);
       this.tableLayoutPanelButtons.Dock = DockStyle.Right;
       this.tableLayoutPanelButtons.Location = new Point(289, 165);
       this.tableLayoutPanelButtons.Margin = new Padding(5);

@@ -32,7 +32,7 @@ namespace afs
             {
                 // If building or translating the controls throws, the partly built page is
                 // disposed before the exception is rethrown.
-                base.Dispose(true);
+                Dispose(true);
                 throw;
             }
         }
